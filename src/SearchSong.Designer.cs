@@ -1,0 +1,192 @@
+namespace DjJoox
+{
+    partial class SearchSong
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlBackground = new System.Windows.Forms.Panel();
+            this.btnLogOut = new System.Windows.Forms.Button();
+            this.btnLogIn = new System.Windows.Forms.Button();
+            this.txtCurrentUser = new System.Windows.Forms.TextBox();
+            this.lblCurrentUser = new System.Windows.Forms.Label();
+            this.btnLike = new System.Windows.Forms.Button();
+            this.btnDedicate = new System.Windows.Forms.Button();
+            this.btnPlaySong = new System.Windows.Forms.Button();
+            this.btnBack = new System.Windows.Forms.Button();
+            this.gcSearchSongs = new DevExpress.XtraGrid.GridControl();
+            this.gvSearchSongs = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.acMessage = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
+            this.pnlBackground.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gcSearchSongs)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvSearchSongs)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pnlBackground
+            // 
+            this.pnlBackground.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.pnlBackground.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.pnlBackground.Controls.Add(this.btnLogOut);
+            this.pnlBackground.Controls.Add(this.btnLogIn);
+            this.pnlBackground.Controls.Add(this.txtCurrentUser);
+            this.pnlBackground.Controls.Add(this.lblCurrentUser);
+            this.pnlBackground.Controls.Add(this.btnLike);
+            this.pnlBackground.Controls.Add(this.btnDedicate);
+            this.pnlBackground.Controls.Add(this.btnPlaySong);
+            this.pnlBackground.Controls.Add(this.btnBack);
+            this.pnlBackground.Controls.Add(this.gcSearchSongs);
+            this.pnlBackground.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.pnlBackground.Location = new System.Drawing.Point(1, 1);
+            this.pnlBackground.Name = "pnlBackground";
+            this.pnlBackground.Size = new System.Drawing.Size(1006, 680);
+            this.pnlBackground.TabIndex = 0;
+            // 
+            // btnLogOut
+            // 
+            this.btnLogOut.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLogOut.Location = new System.Drawing.Point(465, 619);
+            this.btnLogOut.Name = "btnLogOut";
+            this.btnLogOut.Size = new System.Drawing.Size(80, 50);
+            this.btnLogOut.TabIndex = 5;
+            this.btnLogOut.Text = "Log out";
+            this.btnLogOut.UseVisualStyleBackColor = true;
+            this.btnLogOut.Click += new System.EventHandler(this.btnLogOut_Click);
+            // 
+            // btnLogIn
+            // 
+            this.btnLogIn.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLogIn.Location = new System.Drawing.Point(366, 619);
+            this.btnLogIn.Name = "btnLogIn";
+            this.btnLogIn.Size = new System.Drawing.Size(80, 50);
+            this.btnLogIn.TabIndex = 4;
+            this.btnLogIn.Text = "Log in";
+            this.btnLogIn.UseVisualStyleBackColor = true;
+            this.btnLogIn.Click += new System.EventHandler(this.btnLogIn_Click);
+            // 
+            // txtCurrentUser
+            // 
+            this.txtCurrentUser.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCurrentUser.Location = new System.Drawing.Point(207, 640);
+            this.txtCurrentUser.Name = "txtCurrentUser";
+            this.txtCurrentUser.ReadOnly = true;
+            this.txtCurrentUser.Size = new System.Drawing.Size(150, 29);
+            this.txtCurrentUser.TabIndex = 3;
+            // 
+            // lblCurrentUser
+            // 
+            this.lblCurrentUser.AutoSize = true;
+            this.lblCurrentUser.BackColor = System.Drawing.Color.Transparent;
+            this.lblCurrentUser.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrentUser.Location = new System.Drawing.Point(101, 643);
+            this.lblCurrentUser.Name = "lblCurrentUser";
+            this.lblCurrentUser.Size = new System.Drawing.Size(100, 21);
+            this.lblCurrentUser.TabIndex = 2;
+            this.lblCurrentUser.Text = "Current user:";
+            // 
+            // btnLike
+            // 
+            this.btnLike.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLike.Location = new System.Drawing.Point(916, 619);
+            this.btnLike.Name = "btnLike";
+            this.btnLike.Size = new System.Drawing.Size(80, 50);
+            this.btnLike.TabIndex = 8;
+            this.btnLike.Text = "Like";
+            this.btnLike.UseVisualStyleBackColor = true;
+            this.btnLike.Click += new System.EventHandler(this.btnLike_Click);
+            // 
+            // btnDedicate
+            // 
+            this.btnDedicate.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDedicate.Location = new System.Drawing.Point(825, 619);
+            this.btnDedicate.Name = "btnDedicate";
+            this.btnDedicate.Size = new System.Drawing.Size(80, 50);
+            this.btnDedicate.TabIndex = 7;
+            this.btnDedicate.Text = "Dedicate";
+            this.btnDedicate.UseVisualStyleBackColor = true;
+            this.btnDedicate.Click += new System.EventHandler(this.btnDedicate_Click);
+            // 
+            // btnPlaySong
+            // 
+            this.btnPlaySong.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPlaySong.Location = new System.Drawing.Point(729, 619);
+            this.btnPlaySong.Name = "btnPlaySong";
+            this.btnPlaySong.Size = new System.Drawing.Size(80, 50);
+            this.btnPlaySong.TabIndex = 6;
+            this.btnPlaySong.Text = "Play song";
+            this.btnPlaySong.UseVisualStyleBackColor = true;
+            this.btnPlaySong.Click += new System.EventHandler(this.btnPlaySong_Click);
+            // 
+            // btnBack
+            // 
+            this.btnBack.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnBack.Location = new System.Drawing.Point(11, 619);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(80, 50);
+            this.btnBack.TabIndex = 1;
+            this.btnBack.Text = "Back";
+            this.btnBack.UseVisualStyleBackColor = true;
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            // 
+            // gcSearchSongs
+            // 
+            this.gcSearchSongs.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gcSearchSongs.Location = new System.Drawing.Point(10, 11);
+            this.gcSearchSongs.MainView = this.gvSearchSongs;
+            this.gcSearchSongs.Name = "gcSearchSongs";
+            this.gcSearchSongs.Size = new System.Drawing.Size(985, 600);
+            this.gcSearchSongs.TabIndex = 0;
+            this.gcSearchSongs.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvSearchSongs});
+            // 
+            // gvSearchSongs
+            // 
+            this.gvSearchSongs.GridControl = this.gcSearchSongs;
+            this.gvSearchSongs.Name = "gvSearchSongs";
+            this.gvSearchSongs.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gvSearchSongs_CustomDrawRowIndicator);
+            this.gvSearchSongs.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvSearchSongs_CustomDrawCell);
+            this.gvSearchSongs.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gvSearchSongs_CustomColumnDisplayText);
+            this.gvSearchSongs.Click += new System.EventHandler(this.gvSearchSongs_Click);
+            // 
+            // SearchSong
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.ClientSize = new System.Drawing.Size(1008, 682);
+            this.Controls.Add(this.pnlBackground);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.Name = "SearchSong";
+            this.Text = "SearchSong";
+            this.Load += new System.EventHandler(this.SearchSong_Load);
+            this.pnlBackground.ResumeLayout(false);
+            this.pnlBackground.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gcSearchSongs)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvSearchSongs)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Panel pnlBackground;
+        private DevExpress.XtraGrid.GridControl gcSearchSongs;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvSearchSongs;
+        private DevExpress.XtraBars.Alerter.AlertControl acMessage;
+        private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Button btnPlaySong;
+        private System.Windows.Forms.Button btnDedicate;
+        private System.Windows.Forms.Button btnLike;
+        private System.Windows.Forms.Label lblCurrentUser;
+        private System.Windows.Forms.TextBox txtCurrentUser;
+        private System.Windows.Forms.Button btnLogIn;
+        private System.Windows.Forms.Button btnLogOut;
+    }
+}
