@@ -294,7 +294,7 @@ namespace DjJoox
 
         private void btnBuildMusicCollection_Click(object sender, EventArgs e)
         {
-            BuildMusic BuildMusicForm = new BuildMusic();
+            BuildMusicCollection BuildMusicForm = new BuildMusicCollection();
             BuildMusicForm.StartPosition = FormStartPosition.CenterParent;
             // The build form is modal and owned by this form, so settings cannot change while a
             // build runs.

@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace DjJoox
+{
+    /// <summary>
+    /// Queues the songs played between two dates, subject to the total queue limit, and turns the
+    /// return code into a message.
+    /// </summary>
+    class CommonAddSongHistoryToQueue
+    {
+        int intMaximumNumberOfSongsInQueue;
+        string strSetMaximumNumberOfSongsInQueue;
+        int ReturnedVal;
+        public string strMessage;
+        string strFromDate;
+        string strToDate;
+        string strCurrentUser;
+
+        public CommonAddSongHistoryToQueue()
+        {
+        }
+
+        /// <summary>
+        /// Dates go over as 10-character "yyyy/MM/dd" text.
+        /// </summary>
+        public void spdAddSongHistoryToQueue(string FromDate, string ToDate, string CurrentUser)
+        {
+            // Both queue limit fields are sent below, so the options are loaded first.
+            UserOptions();
+
+            strFromDate = FromDate;
+            strToDate = ToDate;
+            strCurrentUser = CurrentUser;
+
+            SqlConnection conn = null;
+            try
+            {
+                conn = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
+                conn.Open();
+                SqlCommand comm = new SqlCommand("AddSongHistoryToQueue", conn);
+                comm.CommandType = CommandType.StoredProcedure;
+                comm.Parameters.Add("@FromDate", SqlDbType.Char, 10);
+                comm.Parameters["@FromDate"].Value = strFromDate;
+                comm.Parameters.Add("@ToDate", SqlDbType.Char, 10);
+                comm.Parameters["@ToDate"].Value = strToDate;
+                comm.Parameters.Add("@MaximumNumberOfSongsInQueue", SqlDbType.Int, 8);
+                comm.Parameters["@MaximumNumberOfSongsInQueue"].Value = intMaximumNumberOfSongsInQueue;
+                comm.Parameters.Add("@LimitNumberOfSongsInQueue", SqlDbType.Char, 5);
+                comm.Parameters["@LimitNumberOfSongsInQueue"].Value = strSetMaximumNumberOfSongsInQueue;
+                comm.Parameters.Add("@CurrentUser", SqlDbType.Char, 30);
+                comm.Parameters["@CurrentUser"].Value = strCurrentUser;
+
+                comm.Parameters.Add("@RETURN_VALUE", SqlDbType.Int);
+                comm.Parameters["@RETURN_VALUE"].Direction = ParameterDirection.ReturnValue;
+
+                comm.ExecuteNonQuery();
+
+                ReturnedVal = (int)comm.Parameters["@RETURN_VALUE"].Value;
+                // 4 all added, 5 only some added because of the limit, 7 none because the queue
+                // was already full. Any other code leaves strMessage unchanged.
+                if (ReturnedVal == 4)
+                {
+                    strMessage = "were added to the Queue";
+                }
+                if (ReturnedVal == 5)
+                {
+                    strMessage = "were partially added to the Queue due to Queue limit";
+                }
+                if (ReturnedVal == 7)
+                {
+                    strMessage = "Queue limit has been reached";
+                }
+            }
+            finally
+            {
+                if (conn != null)
+                {
+                    conn.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads only the two queue-size settings.
+        /// </summary>
+        private void UserOptions()
+        {
+            GetUserOptions ClassGetUserOptions = new GetUserOptions();
+            ClassGetUserOptions.GetOptions();
+            strSetMaximumNumberOfSongsInQueue = ClassGetUserOptions.strSetMaximumNumberOfSongsInQueue;
+
+            GetUserOptions ClassGetUserOptions1 = new GetUserOptions();
+            ClassGetUserOptions1.GetAdditionalUserOptions();
+            intMaximumNumberOfSongsInQueue = ClassGetUserOptions1.intMaximumNumberOfSongsInQueue;
+        }
+    }
+}

@@ -1,0 +1,4 @@
+// Imported by SearchSong.cs; nothing in it is used.
+namespace UtilityMethods
+{
+}

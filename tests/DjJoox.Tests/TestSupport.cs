@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MySqlConnector;
+
+namespace DjJoox.Tests
+{
+    /// <summary>The test database: the program's own, reset to its seed rows before each test.</summary>
+    static class Db
+    {
+        public static string ConnectionString
+        {
+            get { return ConfigurationManager.ConnectionStrings["DjJoox.Properties.Settings.DjJooxConnectionString"].ConnectionString; }
+        }
+
+        public static string Root
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!Directory.Exists(Path.Combine(dir.FullName, "src", "Database"))) dir = dir.Parent;
+                return dir.FullName;
+            }
+        }
+
+        static MySqlCommand Command(MySqlConnection c, string sql, object[] args)
+        {
+            var cmd = new MySqlCommand(sql, c);
+            for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+            return cmd;
+        }
+
+        /// <summary>Runs SQL; values are passed as @p0, @p1, …</summary>
+        public static void Exec(string sql, params object[] args)
+        {
+            using (var c = new MySqlConnection(ConnectionString)) { c.Open(); Command(c, sql, args).ExecuteNonQuery(); }
+        }
+
+        public static object Scalar(string sql, params object[] args)
+        {
+            using (var c = new MySqlConnection(ConnectionString)) { c.Open(); return Command(c, sql, args).ExecuteScalar(); }
+        }
+
+        public static List<object[]> Rows(string sql, params object[] args)
+        {
+            var rows = new List<object[]>();
+            using (var c = new MySqlConnection(ConnectionString))
+            {
+                c.Open();
+                using (var r = Command(c, sql, args).ExecuteReader())
+                    while (r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rows.Add(row); }
+            }
+            return rows;
+        }
+
+        public static int Count(string table, string where = "1=1", params object[] args)
+        {
+            return Convert.ToInt32(Scalar("select count(*) from " + table + " where " + where, args));
+        }
+
+        /// <summary>Empties every table and loads the seed rows again.</summary>
+        public static void Reset()
+        {
+            var tables = Rows("select table_name from information_schema.tables where table_schema = database() and table_type = 'BASE TABLE'");
+            Exec("SET FOREIGN_KEY_CHECKS=0; " + string.Join(" ", tables.Select(t => "DELETE FROM `" + t[0] + "`;")));
+            Exec(File.ReadAllText(Path.Combine(Root, "src", "Database", "02-seed.sql")));
+        }
+
+        /// <summary>A real JPEG, as the build stores for covers.</summary>
+        public static byte[] Cover
+        {
+            get { return File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cd_AlbumCoverNotFound.jpg")); }
+        }
+
+        /// <summary>Adds a song row and returns its UniqueID.</summary>
+        public static int AddSong(string song, string artist = "Artist", string album = "Album", string genre = "Rock",
+                                  int year = 1985, string path = null, int playCount = 0)
+        {
+            Exec("insert into Songs (Artist, AlbumTitle, Song, Decade, Year, Genre, Track, Lyrics, PlayCount, LengthInSeconds, FormattedLength, PathToSong, DateAdded, RemoveFromCollection, AlbumCover, AlbumCoverSmall) " +
+                 "values (@p0, @p1, @p2, @p3, @p4, @p5, 1, '', @p6, 180, '00:03:00', @p7, '01/01/2026', 'N', @p8, @p8)",
+                 artist, album, song, (year / 10 * 10) + "s", year, genre, playCount, path ?? ("/music/" + artist + "/" + album + "/" + song + ".mp3"), Cover);
+            return Convert.ToInt32(Scalar("select max(UniqueID) from Songs"));
+        }
+    }
+
+    /// <summary>Drives the program's forms as a user would: find a control by name, click it.</summary>
+    static class Ui
+    {
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Shows a form so that its Load handler runs.</summary>
+        public static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>The caption and text of the last alert a form showed through its acMessage control.</summary>
+        public static string Alert(Form form)
+        {
+            object ac = Field(form, "acMessage");
+            return ac.GetType().GetProperty("LastCaption").GetValue(ac) + " / " + ac.GetType().GetProperty("LastText").GetValue(ac);
+        }
+
+        public static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>
+        /// Runs act on the next modal form of type T that the program opens, then closes it if act left it open.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible);
+                if (f == null) return;
+                Application.Idle -= idle;
+                act(f);
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            Application.Idle += idle;
+        }
+    }
+}
