@@ -388,7 +388,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void LayoutFilterRow()
         {
-            if (GridControl == null || !GridControl.FilterRow.Visible) return;
+            if (GridControl == null || filterLayout == null) return;
             DataGridView g = GridControl.Grid;
             int x = (g.RowHeadersVisible ? g.RowHeadersWidth : 0) - g.HorizontalScrollingOffset;
             foreach (FilterBox box in GridControl.FilterRow.Controls)

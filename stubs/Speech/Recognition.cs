@@ -13,7 +13,7 @@ using System.Threading;
 
 namespace System.Speech.Recognition
 {
-    public enum RecognizeMode { Single, Multiple }
+    public enum RecognizeMode { Single }
 
     public class Choices
     {

@@ -18,10 +18,10 @@ namespace System.Speech.AudioFormat
 
 namespace System.Speech.Synthesis
 {
-    public enum PromptRate { NotSet, ExtraFast, Fast, Medium, Slow, ExtraSlow }
-    public enum PromptVolume { NotSet, Silent, ExtraSoft, Soft, Medium, Loud, ExtraLoud, Default }
-    public enum PromptEmphasis { NotSet, Strong, Moderate, None, Reduced }
-    public enum SayAs { SpellOut, NumberOrdinal, NumberCardinal, Date, DayMonthYear, MonthDayYear, YearMonthDay, YearMonth, MonthYear, MonthDay, DayMonth, Year, Month, Day, Time, Time24, Time12, Telephone, Text }
+    public enum PromptRate { NotSet, Medium }
+    public enum PromptVolume { NotSet, ExtraLoud }
+    public enum PromptEmphasis { NotSet, Strong }
+    public enum SayAs { Text, Year }
 
     public class PromptStyle
     {

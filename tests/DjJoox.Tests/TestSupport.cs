@@ -121,6 +121,19 @@ namespace DjJoox.Tests
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
         }
 
+        /// <summary>Pumps the message loop (timers, player clock) until the condition holds or the time runs out.</summary>
+        public static bool WaitFor(Func<bool> condition, double seconds = 5)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
         /// <summary>
         /// Runs act on the next modal form of type T that the program opens, then closes it if act left it open.
         /// </summary>
