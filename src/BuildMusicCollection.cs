@@ -867,13 +867,12 @@ namespace DjJoox
 
         /// <summary>
         /// Reads the ID3v2 tag, the first MPEG frame header, any Xing VBR count and, when fields
-        /// are still missing, the ID3v1 tag. The filename field is opened, not the parameter, so
-        /// both must name the same file.
+        /// are still missing, the ID3v1 tag.
         /// </summary>
         private void ReadID3V2(string FileName)
         {
             //Open the file for reading
-            FileStream fstr = new FileStream(filename, FileMode.Open, FileAccess.Read);
+            FileStream fstr = new FileStream(FileName, FileMode.Open, FileAccess.Read);
 
             //Get file size
             FileSize = Convert.ToInt32(fstr.Length);
@@ -1565,6 +1564,9 @@ namespace DjJoox
         /// </summary>
         private void CreateLargerImage(byte[] PictureByteArray)
         {
+            // A local copy, so a tall picture does not narrow the covers made after it.
+            int widthLarge = this.widthLarge;
+
             //Create LargerPictureArray
             int LargerPictureArrayLength = PictureByteArray.Length;
             PictureByteArrayLarge = new byte[LargerPictureArrayLength];
@@ -1579,8 +1581,7 @@ namespace DjJoox
             //Calculate height/width of image
             int Calcimgheight = (img.Height * widthLarge) / img.Width;
 
-            // Too tall: the width is scaled instead, e.g. 600*300/900 = 200. This assigns the
-            // widthLarge field, not a local.
+            // Too tall: the width is scaled instead, e.g. 600*300/900 = 200.
             if (Calcimgheight > heightLarge)
             {
                 widthLarge = (img.Width * heightLarge) / img.Height;
@@ -1588,7 +1589,7 @@ namespace DjJoox
             }
 
             //Create an image
-            System.Drawing.Image smallimg = img.GetThumbnailImage(widthLarge, heightLarge, null, IntPtr.Zero);
+            System.Drawing.Image smallimg = img.GetThumbnailImage(widthLarge, Calcimgheight, null, IntPtr.Zero);
             img.Dispose();
 
             //Save the thumbnail to the memory stream
@@ -1596,7 +1597,7 @@ namespace DjJoox
             smallimg.Save(m, System.Drawing.Imaging.ImageFormat.Jpeg);
 
             //Create the byte array
-            PictureByteArray1 = new byte[m.Length - 1];
+            PictureByteArray1 = new byte[m.Length];
             m.Position = 0;
             m.Read(PictureByteArray1, 0, PictureByteArray1.Length);
             m.Close();
@@ -1608,6 +1609,8 @@ namespace DjJoox
         /// </summary>
         private void CreateSmallerImage(byte[] PictureByteArray)
         {
+            int widthSmall = this.widthSmall;
+
             //Create SmallerPictureArray
             int SmallerPictureArrayLength = PictureByteArray.Length;
             PictureByteArraySmall = new byte[SmallerPictureArrayLength];
@@ -1622,8 +1625,8 @@ namespace DjJoox
             //Calculate height/width of image
             int Calcimgheight = (img.Height * widthSmall) / img.Width;
 
-            // Too tall: the width is scaled instead. This assigns the widthSmall field, not a
-            // local. Example: a 600x900 image gives 600*130/900 = 86 wide by 130 high.
+            // Too tall: the width is scaled instead. Example: a 600x900 image gives 600*130/900 =
+            // 86 wide by 130 high.
             if (Calcimgheight > heightSmall)
             {
                 widthSmall = (img.Width * heightSmall) / img.Height;
@@ -1639,7 +1642,7 @@ namespace DjJoox
             smallimg.Save(m, System.Drawing.Imaging.ImageFormat.Jpeg);
 
             //Create the byte array
-            PictureByteArray3 = new byte[m.Length - 1];
+            PictureByteArray3 = new byte[m.Length];
             m.Position = 0;
             m.Read(PictureByteArray3, 0, PictureByteArray3.Length);
             m.Close();

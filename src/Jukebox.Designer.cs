@@ -17,6 +17,11 @@ namespace DjJoox
             {
                 components.Dispose();
             }
+            // The timers of Jukebox_Load live in containers of their own: without this they go on ticking after Close.
+            if (disposing && play_components != null)
+            {
+                play_components.Dispose(); queue_components.Dispose(); clock_components.Dispose(); seek_components.Dispose();
+            }
             base.Dispose(disposing);
         }
 

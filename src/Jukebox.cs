@@ -1983,13 +1983,13 @@ namespace DjJoox
 
                             case "PlayXMostPopularSongs":
 
-                                strWordChoiceFromRecognizedVoiceCommand = arrArrayOfRecognizedVoiceCommand[2].ToString();
+                                strWordChoiceFromRecognizedVoiceCommand = arrArrayOfRecognizedVoiceCommand[3].ToString();
                                 clsPlayMultipleSongs();
                                 break;
 
                             case "PlayXMostPopularSongsByArtist":
 
-                                strWordChoiceFromRecognizedVoiceCommand = arrArrayOfRecognizedVoiceCommand[2].ToString();
+                                strWordChoiceFromRecognizedVoiceCommand = arrArrayOfRecognizedVoiceCommand[3].ToString();
                                 // Rebuilds the full prefix, including the spoken number, so the
                                 // split returns only the artist name that follows "by".
                                 strTwoPartPhrase = "Joox play the " + strWordChoiceFromRecognizedVoiceCommand + " most popular songs by";
@@ -2814,6 +2814,7 @@ namespace DjJoox
             }
 
             tbVolume.Value = intVolumeLevel;
+            axWindowsMediaPlayer1.settings.volume = intVolumeLevel;
 
         }
 

@@ -164,7 +164,7 @@ namespace DjJoox
             }
 
             // put info on the setup screen
-            if (DJCommentPath != " " && DJCommentPath != null)
+            if (DJCommentPath != "" && DJCommentPath != null)
             {
                 lblPathToDJComments.Text = DJCommentPath.Trim();
             }
@@ -173,7 +173,7 @@ namespace DjJoox
                 lblPathToDJComments.Text = "No Path Entered";
             }
 
-            if (SongPath != " " && SongPath != null)
+            if (SongPath != "" && SongPath != null)
             {
                 lblPathToSongs.Text = SongPath.Trim();
             }

@@ -65,6 +65,7 @@ namespace DjJoox.Tests
         /// <summary>Empties every table and loads the seed rows again.</summary>
         public static void Reset()
         {
+            Ui.DisposeDialogs();
             var tables = Rows("select table_name from information_schema.tables where table_schema = database() and table_type = 'BASE TABLE'");
             Exec("SET FOREIGN_KEY_CHECKS=0; " + string.Join(" ", tables.Select(t => "DELETE FROM `" + t[0] + "`;")));
             Exec(File.ReadAllText(Path.Combine(Root, "src", "Database", "02-seed.sql")));
@@ -137,6 +138,15 @@ namespace DjJoox.Tests
         /// <summary>
         /// Runs act on the next modal form of type T that the program opens, then closes it if act left it open.
         /// </summary>
+        static readonly List<Form> dialogs = new List<Form>();
+
+        /// <summary>Disposes the dialogs of earlier tests (Mono may crash finalizing an undisposed form).</summary>
+        public static void DisposeDialogs()
+        {
+            foreach (var f in dialogs) f.Dispose();
+            dialogs.Clear();
+        }
+
         public static void WhenShown<T>(Action<T> act) where T : Form
         {
             EventHandler idle = null;
@@ -145,6 +155,7 @@ namespace DjJoox.Tests
                 T f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible);
                 if (f == null) return;
                 Application.Idle -= idle;
+                dialogs.Add(f);
                 act(f);
                 if (!f.IsDisposed && f.Visible) f.Close();
             };

@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DjJoox.Tests
+{
+    /// <summary>Setup: folders and system password, the collection build from MP3 files made here, build errors, clearing.</summary>
+    [Collection("db")]
+    public class SetupTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "djjoox_setup_" + Guid.NewGuid().ToString("N"));
+        string Music { get { return Path.Combine(dir, "music"); } }
+        string Comments { get { return Path.Combine(dir, "comments"); } }
+
+        public SetupTests()
+        {
+            Db.Reset();
+            Directory.CreateDirectory(Music);
+            Directory.CreateDirectory(Comments);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        static byte[] Jpeg(int width, int height)
+        {
+            using (var b = new Bitmap(width, height))
+            using (var m = new MemoryStream())
+            {
+                using (var g = Graphics.FromImage(b)) g.Clear(Color.Red);
+                b.Save(m, ImageFormat.Jpeg);
+                return m.ToArray();
+            }
+        }
+
+        /// <summary>An MP3: an ID3v2.3 tag (a null artist leaves TPE1 out), then three silent MPEG-1 Layer III frames.</summary>
+        static void Mp3(string path, string title, string artist, string album, byte[] picture = null)
+        {
+            var tag = new MemoryStream();
+            Action<string, byte[]> frame = (id, data) =>
+            {
+                tag.Write(Encoding.ASCII.GetBytes(id), 0, 4);
+                tag.Write(new[] { (byte)(data.Length >> 24), (byte)(data.Length >> 16), (byte)(data.Length >> 8), (byte)data.Length, (byte)0, (byte)0 }, 0, 6);
+                tag.Write(data, 0, data.Length);
+            };
+            Func<string, byte[]> text = t => new byte[] { 0 }.Concat(Encoding.ASCII.GetBytes(t)).ToArray();
+            frame("TIT2", text(title));
+            if (artist != null) frame("TPE1", text(artist));
+            frame("TALB", text(album));
+            frame("TYER", text("1985"));
+            frame("TCON", text("Rock"));
+            frame("TRCK", text("1"));
+            if (picture != null) frame("APIC", new byte[] { 0 }.Concat(Encoding.ASCII.GetBytes("image/jpeg\0")).Concat(new byte[] { 3, 0 }).Concat(picture).ToArray());
+            int n = (int)tag.Length;
+            var file = new MemoryStream();
+            file.Write(new byte[] { (byte)'I', (byte)'D', (byte)'3', 3, 0, 0, (byte)(n >> 21 & 127), (byte)(n >> 14 & 127), (byte)(n >> 7 & 127), (byte)(n & 127) }, 0, 10);
+            tag.WriteTo(file);
+            for (int i = 0; i < 3; i++)
+            {
+                var f = new byte[417]; // 128 kbps, 44.1 kHz: 144 * 128000 / 44100 bytes
+                f[0] = 0xFF; f[1] = 0xFB; f[2] = 0x90; f[3] = 0x64;
+                file.Write(f, 0, f.Length);
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, file.ToArray());
+        }
+
+        /// <summary>
+        /// Answers each message box shown while act runs (Mono shows them as forms of type MessageBoxForm) with the
+        /// button named by answer, and returns them as "caption / text".
+        /// </summary>
+        static List<string> Answering(DialogResult answer, Action act)
+        {
+            var shown = new List<string>();
+            var seen = new HashSet<Form>();
+            EventHandler idle = (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible && seen.Add(x)).ToList())
+                {
+                    shown.Add(f.Text + " / " + Ui.Field(f, "msgbox_text"));
+                    var buttons = f.Controls.OfType<Button>().ToList();
+                    (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString()) ?? buttons.First()).PerformClick();
+                }
+            };
+            Application.Idle += idle;
+            try { act(); }
+            finally { Application.Idle -= idle; }
+            return shown;
+        }
+
+        Setup OpenSetup()
+        {
+            Db.Exec("update Settings set SongPath = @p0, DJCommentPath = @p1", Music, Comments);
+            return Ui.Open(new Setup());
+        }
+
+        /// <summary>Setup's build button, then Start on BuildMusicCollection ("Update", or "Full build"); no message box may show.</summary>
+        static void Build(Setup setup, bool full = false)
+        {
+            Ui.WhenShown<BuildMusicCollection>(f =>
+            {
+                if (full) Ui.Find<RadioButton>(f, "rdoFullBuild").Checked = true;
+                Ui.Click(f, "btnStart");
+            });
+            Assert.Empty(Answering(DialogResult.OK, () => Ui.Click(setup, "btnBuildMusicCollection")));
+        }
+
+        /// <summary>"WxH" of a stored JPEG, or "cut" when it does not end with the JPEG end marker.</summary>
+        static string Size(object jpeg)
+        {
+            var b = (byte[])jpeg;
+            if (b[b.Length - 2] != 0xFF || b[b.Length - 1] != 0xD9) return "cut";
+            using (var img = new Bitmap(new MemoryStream(b))) return img.Width + "x" + img.Height;
+        }
+
+        // Jobs 63-64: Mode opens Setup; the folders (the folder pickers only change these labels) and the password are
+        // saved, and the Jukebox reads back the same values.
+        [Fact]
+        public void ModeOpensSetupWhichSavesFoldersAndPassword()
+        {
+            string before = null, alert = null;
+            bool enabledBefore = true, enabledAfter = false;
+            var mode = Ui.Open(new Mode());
+            Ui.WhenShown<Setup>(s =>
+            {
+                before = Ui.Find<Label>(s, "lblPathToSongs").Text + "|" + Ui.Find<Label>(s, "lblPathToDJComments").Text;
+                enabledBefore = Ui.Find<Button>(s, "btnBuildMusicCollection").Enabled;
+                Ui.Find<Label>(s, "lblPathToSongs").Text = Music;
+                Ui.Find<Label>(s, "lblPathToDJComments").Text = Comments;
+                Ui.Find<TextBox>(s, "txtSystemPassword").Text = "  s3cret  ";
+                Ui.Click(s, "btnSave");
+                alert = Ui.Alert(s);
+                enabledAfter = Ui.Find<Button>(s, "btnBuildMusicCollection").Enabled;
+            });
+            Ui.Click(mode, "btnSetup");
+            mode.Close();
+
+            Assert.Equal("No Path Entered|No Path Entered", before);
+            Assert.False(enabledBefore);
+            Assert.Equal("Success / Changes have been saved.", alert);
+            Assert.True(enabledAfter);
+            using (var jukebox = new Jukebox())
+            {
+                jukebox.spdGetPath();
+                jukebox.spdGetPassword();
+                Assert.Equal(Comments, Ui.Field(jukebox, "DJCommentPath"));
+                Assert.Equal("s3cret", Ui.Field(jukebox, "Password"));
+            }
+            Assert.Equal(Music, Db.Scalar("select SongPath from Settings"));
+
+            var setup = Ui.Open(new Setup());
+            Assert.Equal(Music, Ui.Find<Label>(setup, "lblPathToSongs").Text);
+            Assert.Equal("s3cret", Ui.Find<TextBox>(setup, "txtSystemPassword").Text);
+            setup.Close();
+        }
+
+        // Job 65 and the covers: an embedded tall and wide picture, a folder .jpg, none (Cd_AlbumCoverNotFound);
+        // then "Update" after a file is added and one removed, and "Full build", which keeps the play counts.
+        [Fact]
+        public void BuildMusicCollectionFromMp3Files()
+        {
+            Mp3(Path.Combine(Music, "B", "Wide", "01.mp3"), "Song B", "Artist B", "Album B", Jpeg(90, 60));
+            Mp3(Path.Combine(Music, "A", "Tall", "01.mp3"), "Song A", "Artist A", "Album A", Jpeg(60, 90));
+            Mp3(Path.Combine(Music, "C", "Folder", "01.mp3"), "Song C", "Artist C", "Album C");
+            File.WriteAllBytes(Path.Combine(Music, "C", "Folder", "cover.jpg"), Jpeg(90, 60));
+            Mp3(Path.Combine(Music, "D", "None", "01.mp3"), "Song D", "Artist D", "Album D");
+            var setup = OpenSetup();
+            Assert.True(Ui.Find<Button>(setup, "btnBuildMusicCollection").Enabled);
+            Build(setup);
+
+            Assert.Equal(new[] { "Artist A|Album A|Song A|1985|1980s|Rock|1", "Artist B|Album B|Song B|1985|1980s|Rock|1",
+                                 "Artist C|Album C|Song C|1985|1980s|Rock|1", "Artist D|Album D|Song D|1985|1980s|Rock|1" },
+                Db.Rows("select Artist, AlbumTitle, Song, Year, Decade, Genre, Track from Songs order by Artist").Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "Album A 200x300 86x130", "Album B 300x200 130x86", "Album C 300x200 130x86", "Album D 300x300 130x130" },
+                Db.Rows("select AlbumTitle, AlbumCover, AlbumCoverSmall from Albums order by AlbumTitle").Select(r => r[0] + " " + Size(r[1]) + " " + Size(r[2])));
+            Assert.Equal(new CreateAlbumCover(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cd_AlbumCoverNotFound.jpg"), 300, 300).PictureByteArray,
+                Db.Scalar("select AlbumCover from Albums where AlbumTitle = 'Album D'"));
+            Assert.Equal(4, Db.Count("Songs s join Albums a on a.Artist = s.Artist and a.AlbumTitle = s.AlbumTitle", "s.AlbumCover = a.AlbumCover and s.AlbumCoverSmall = a.AlbumCoverSmall"));
+            Assert.Equal(4, Db.Count("Artists"));
+            Assert.Equal(1, Db.Count("Genre"));
+
+            int songA = Convert.ToInt32(Db.Scalar("select UniqueID from Songs where Song = 'Song A'"));
+            Mp3(Path.Combine(Music, "D", "None", "02.mp3"), "Song D2", "Artist D", "Album D");
+            File.Delete(Path.Combine(Music, "B", "Wide", "01.mp3"));
+            Build(setup);
+            Assert.Equal(new[] { "Song A", "Song C", "Song D", "Song D2" }, Db.Rows("select Song from Songs order by Song").Select(r => r[0]));
+            Assert.Equal(new[] { "Artist A", "Artist C", "Artist D" }, Db.Rows("select Artist from Artists order by Artist").Select(r => r[0]));
+            Assert.Equal(0, Db.Count("Albums", "AlbumTitle = 'Album B'"));
+            Assert.Equal(songA, Convert.ToInt32(Db.Scalar("select UniqueID from Songs where Song = 'Song A'")));
+
+            Db.Exec("update Songs set PlayCount = 7 where Song = 'Song A'");
+            Build(setup, full: true);
+            Assert.Equal(4, Db.Count("Songs"));
+            Assert.Equal(3, Db.Count("Albums"));
+            Assert.Equal(7, Convert.ToInt32(Db.Scalar("select PlayCount from Songs where Song = 'Song A'")));
+            Assert.NotEqual(songA, Convert.ToInt32(Db.Scalar("select UniqueID from Songs where Song = 'Song A'")));
+            setup.Close();
+        }
+
+        // Job 66: a file without an artist is built as "Unknown artist" and listed by BuildErrors, opened modeless
+        // (several copies may be open).
+        [Fact]
+        public void BuildErrorsShowsSongWithoutArtist()
+        {
+            string path = Path.Combine(Music, "X", "Y", "01.mp3");
+            Mp3(path, "Nameless", null, "Album Y");
+            var setup = OpenSetup();
+            Build(setup);
+            Assert.Equal("Unknown artist", Db.Scalar("select Artist from Songs"));
+
+            Ui.Click(setup, "btnViewBuildErrors");
+            Ui.Click(setup, "btnViewBuildErrors");
+            var errors = Application.OpenForms.OfType<BuildErrors>().ToList();
+            Assert.Equal(2, errors.Count);
+            Assert.Equal("1", Ui.Find<Label>(errors[0], "lblNumberOfErrors").Text);
+            var row = ((System.Data.DataTable)Ui.Field(errors[0], "dtBuildErrors")).Rows[0];
+            Assert.Equal("Unknown artist|" + path, row[0] + "|" + row[1]);
+            errors.ForEach(f => f.Close());
+            setup.Close();
+        }
+
+        // Job 67: nothing ticked is refused; ticked and confirmed, the play counts are cleared.
+        [Fact]
+        public void ClearHistoricalPlaycount()
+        {
+            Db.AddSong("Song", playCount: 5);
+            Db.Exec("insert into PlayCountHistory (PathToSong, PlayCount) values ('/music/Artist/Album/Song.mp3', 5)");
+            var setup = OpenSetup();
+            Assert.Empty(Answering(DialogResult.Yes, () => Ui.Click(setup, "btnClearHistoricalPlaycount")));
+            Assert.Equal("Error / Please make a selection.", Ui.Alert(setup));
+            Assert.Equal(5, Convert.ToInt32(Db.Scalar("select PlayCount from Songs")));
+
+            Ui.Find<CheckBox>(setup, "chkClearHistoricalPlaycount").Checked = true;
+            Assert.Equal(new[] { "Clear historical play count / Are you sure?" },
+                Answering(DialogResult.Yes, () => Ui.Click(setup, "btnClearHistoricalPlaycount")));
+            Assert.Equal("Success / Historical play count cleared.", Ui.Alert(setup));
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("select PlayCount from Songs")));
+            Assert.Equal(0, Db.Count("PlayCountHistory"));
+            setup.Close();
+        }
+
+        // Job 53: nothing ticked is refused, "No" keeps everything; "Yes" deletes the files of the comment folder and
+        // the comment rows, the comment texts stay.
+        [Fact]
+        public void ClearDjComments()
+        {
+            string wav = Path.Combine(Comments, "hello.wav");
+            File.WriteAllBytes(wav, new byte[44]);
+            File.WriteAllText(Path.Combine(Comments, "note.txt"), "x");
+            Db.Exec("insert into DjCommentFiles (PathToDjComment, FoundFlag) values (@p0, 'Y')", wav);
+            Db.Exec("insert into Queue (QPlayOrder, QSongID, QSong, QPathToSong) values (1, 0, 'hello', @p0)", wav);
+            Db.Exec("insert into DjComments (DjComment) values ('Hello')");
+            var setup = OpenSetup();
+            Ui.Click(setup, "btnSubmit");
+            Assert.Equal("Error / Please make a selection.", Ui.Alert(setup));
+
+            Ui.Find<CheckBox>(setup, "chkClearDjComments").Checked = true;
+            Assert.Equal(new[] { "Delete Dj comments / Are you sure?" }, Answering(DialogResult.No, () => Ui.Click(setup, "btnSubmit")));
+            Assert.Equal(2, Directory.GetFiles(Comments).Length);
+            Assert.Equal(1, Db.Count("DjCommentFiles"));
+
+            Answering(DialogResult.Yes, () => Ui.Click(setup, "btnSubmit"));
+            Assert.Equal("Success / Dj comments deleted.", Ui.Alert(setup));
+            Assert.Empty(Directory.GetFiles(Comments));
+            Assert.Equal(0, Db.Count("DjCommentFiles"));
+            Assert.Equal(0, Db.Count("Queue"));
+            Assert.Equal(1, Db.Count("DjComments"));
+            setup.Close();
+        }
+    }
+}
