@@ -9,19 +9,6 @@ using Xunit;
 
 namespace DjJoox.Tests
 {
-    /// <summary>
-    /// Ui.WhenShown that keeps the dialog, so the test can dispose it at its end: the program leaves its modal dialogs
-    /// undisposed, and Mono's finalizer of an owned form touches its owner's controls and can crash the run at exit.
-    /// </summary>
-    static class Dialogs
-    {
-        static readonly System.Collections.Generic.List<Form> shown = new System.Collections.Generic.List<Form>();
-
-        public static void WhenShown<T>(Action<T> act) where T : Form { Ui.WhenShown<T>(f => { shown.Add(f); act(f); }); }
-
-        public static void DisposeAll() { foreach (Form f in shown) f.Dispose(); shown.Clear(); }
-    }
-
     [Collection("db")]
     public class CommentTests : IDisposable
     {
@@ -34,7 +21,7 @@ namespace DjJoox.Tests
             Db.Exec("update Settings set DJCommentPath = @p0 where SettingsID = 1", dir);
         }
 
-        public void Dispose() { Dialogs.DisposeAll(); Directory.Delete(dir, true); }
+        public void Dispose() { Ui.DisposeDialogs(); Directory.Delete(dir, true); }
 
         const string Voice = "English (America)";
 
@@ -73,8 +60,8 @@ namespace DjJoox.Tests
             Db.Exec("insert into Users (UserName, Password, CurrentlyLoggedIn) values ('sam', 'pw', true)");
             var search = Ui.Open(new SearchSong());
             string alert = null;
-            Dialogs.WhenShown<TypeOfComment>(f => Ui.Click(f, "btnType"));
-            Dialogs.WhenShown<TypeComment>(f =>
+            Ui.WhenShown<TypeOfComment>(f => Ui.Click(f, "btnType"));
+            Ui.WhenShown<TypeComment>(f =>
             {
                 Ui.Find<TextBox>(f, "txtName").Text = "ForSam";
                 Ui.Find<TextBox>(f, "txtUserComment").Text = "This one goes out to Sam";
@@ -161,7 +148,7 @@ namespace DjJoox.Tests
         {
             var type = Ui.Open(new TypeOfComment("g2", 1, ""));
             string empty = null, done = null;
-            Dialogs.WhenShown<SpeakComment>(f =>
+            Ui.WhenShown<SpeakComment>(f =>
             {
                 var name = Ui.Find<TextBox>(f, "txtName");
                 Assert.False(Ui.Find<Button>(f, "btnRecord").Enabled);
@@ -194,7 +181,7 @@ namespace DjJoox.Tests
             Db.Exec("insert into DjComments (DjComment) values ('Hello party')");
             var f = Ui.Open(new MaintainDjComments());
             string refused = null;
-            Dialogs.WhenShown<DJComment>(d =>
+            Ui.WhenShown<DJComment>(d =>
             {
                 Ui.Click(d, "btnAdd");
                 refused = Ui.Alert(d);

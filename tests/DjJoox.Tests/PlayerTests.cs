@@ -25,24 +25,10 @@ namespace DjJoox.Tests
             Directory.CreateDirectory(Dir);
         }
 
-        /// <summary>A silent WAV of the given length (8 kHz, 8-bit mono): the player reads its duration from the file.</summary>
-        static string Wav(string name, int seconds)
-        {
-            string path = Path.Combine(Dir, name + ".wav");
-            int n = 8000 * seconds;
-            using (var w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + n); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-                w.Write(Encoding.ASCII.GetBytes("data")); w.Write(n); w.Write(Enumerable.Repeat((byte)128, n).ToArray());
-            }
-            return path;
-        }
-
         /// <summary>A song whose file exists, queued as the browse screens queue it; returns its UniqueID.</summary>
         static int Queue(string song, int seconds = 30, int playCount = 0)
         {
-            int id = Db.AddSong(song, "Artist " + song, "Album " + song, path: Wav(song, seconds), playCount: playCount);
+            int id = Db.AddSong(song, "Artist " + song, "Album " + song, path: Db.Wav(song, seconds, Dir), playCount: playCount);
             new CommonAddSongToQueue().spdAddSongToQueue(id, Guid.NewGuid().ToString(), 0, "", "N");
             return id;
         }
@@ -184,7 +170,7 @@ namespace DjJoox.Tests
             // A comment and S1 made one guid group at the head: it plays in its order.
             Db.Exec("update Queue set QGuid = 'g1', QGuidSequence = 2 where QSong = 'S1'");
             Db.Exec("insert into Queue (QPlayOrder, QGuid, QGuidSequence, QSongID, QSong, QArtist, QYear, QPathToSong, QAlbumCover, QAlbumCoverSmall) " +
-                    "select 1, 'g1', 1, 0, 'Intro', 'DJ Joox', 2026, @p0, AlbumCover, AlbumCover from Songs limit 1", Wav("Intro", 30));
+                    "select 1, 'g1', 1, 0, 'Intro', 'DJ Joox', 2026, @p0, AlbumCover, AlbumCover from Songs limit 1", Db.Wav("Intro", 30, Dir));
             Ui.Click(jb, "btnRandom");
             Assert.Equal("Random (on)", Text(jb, "btnRandom"));
             Ui.Click(jb, "btnSkipForward");
@@ -300,8 +286,8 @@ namespace DjJoox.Tests
         {
             Option(1, true);
             Db.Exec("update Settings set DjCommentVoice = @p0, DJCommentPath = @p1", Voice, Dir);   // 0 minutes: no announcement
-            int one = Db.AddSong("One", path: Wav("One", 30));
-            foreach (string song in new[] { "Two", "Three", "Four" }) Db.AddSong(song, path: Wav(song, 30));
+            int one = Db.AddSong("One", path: Db.Wav("One", 30, Dir));
+            foreach (string song in new[] { "Two", "Three", "Four" }) Db.AddSong(song, path: Db.Wav(song, 30, Dir));
             Open();
             // The auto DJ reads its source when it fires: here the playlist "Party".
             Db.Exec("update AutoDJType set OptionFlag = (OptionNumber = 2)");
@@ -320,7 +306,7 @@ namespace DjJoox.Tests
         {
             Option(1, true);
             Db.Exec("update Settings set DjCommentVoice = @p0, DJCommentPath = @p1, AutoDjMinutes = 1", Voice, Dir);
-            int one = Db.AddSong("One", path: Wav("One", 30));
+            int one = Db.AddSong("One", path: Db.Wav("One", 30, Dir));
             Open();
             Assert.True(Ui.WaitFor(() => Text(jb, "txtArtist") == "DJ Joox" || Text(jb, "txtSong") == "One", 1.5) == false);   // still waiting
             typeof(Jukebox).GetField("intElapsedSeconds", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(jb, 61);

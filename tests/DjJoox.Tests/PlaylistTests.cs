@@ -35,14 +35,6 @@ namespace DjJoox.Tests
             return Convert.ToString(Db.Scalar("select concat(group_concat(DSong order by DPlayOrder), ' | ', group_concat(DPlayOrder order by DPlayOrder)) from " + table + " where " + key + " = @p0", name));
         }
 
-        // Close does not dispose the Jukebox's timers (in containers of their own): a closed Jukebox would go on playing.
-        static void Close(Jukebox j)
-        {
-            foreach (FieldInfo fi in typeof(Jukebox).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(Timer)))
-                ((Timer)fi.GetValue(j))?.Dispose();
-            j.Close();
-        }
-
         static string Queued() { return Convert.ToString(Db.Scalar("select group_concat(QSongID order by QPlayOrder) from Queue")); }
 
         // after a shuffle: the same songs, numbered 1..n, shown in the new order; returns the order
@@ -103,7 +95,7 @@ namespace DjJoox.Tests
                 Ui.Click(s, "btnSelect");
             });
             Ui.Click(jukebox, "btnPlaylists");
-            Close(jukebox);
+            jukebox.Close();
             Assert.Equal(new[] { "Chill", "Party" }, listed);
             Assert.Equal("Error / Please select a playlist.", none);
             Assert.Equal("Playlist Party", title);
@@ -141,7 +133,7 @@ namespace DjJoox.Tests
                 Ui.Click(s, "btnSelect");
             });
             Ui.Click(jukebox, "btnUserPlaylists");
-            Close(jukebox);
+            jukebox.Close();
             Assert.Equal("UserPlaylist sam", title);
             Assert.Equal("Jump,Africa", songs);
         }
@@ -179,7 +171,7 @@ namespace DjJoox.Tests
                 Ui.Click(s, "btnSelect");
             });
             Ui.Click(jukebox, "btnEditUserPlaylist");
-            Close(jukebox);
+            jukebox.Close();
             Assert.Equal("Success / Song has been deleted.", one);
             Assert.Equal("A,D | 1,2", left);
             Assert.Equal("2", count);
@@ -441,7 +433,7 @@ namespace DjJoox.Tests
             Func<string> picked = () => Convert.ToString(Db.Scalar("select QSong from Queue limit 1") ?? Ui.Field(jukebox, "Song"));
             bool got = Ui.WaitFor(() => picked() != "", 10);
             string song = picked();
-            Close(jukebox);
+            jukebox.Close();
             Assert.True(got);
             Assert.Equal("Radio Ga Ga", song);
         }

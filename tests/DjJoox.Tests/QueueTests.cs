@@ -13,21 +13,6 @@ namespace DjJoox.Tests
     {
         public QueueTests() { Db.Reset(); }
 
-        /// <summary>A silent WAV of the given length, so the player's clock keeps a song playing.</summary>
-        static string Wav(int seconds)
-        {
-            string path = Path.Combine(Path.GetTempPath(), "djjoox_queue_" + seconds + "s.wav");
-            if (File.Exists(path)) return path;
-            int rate = 8000, data = rate * seconds;
-            using (var w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write("RIFF".ToCharArray()); w.Write(36 + data); w.Write("WAVEfmt ".ToCharArray());
-                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(rate); w.Write(rate); w.Write((short)1); w.Write((short)8);
-                w.Write("data".ToCharArray()); w.Write(data); w.Write(Enumerable.Repeat((byte)128, data).ToArray());
-            }
-            return path;
-        }
-
         /// <summary>Adds a song and puts it at the end of the queue; rows sharing a guid form one group.</summary>
         static int Enqueue(string song, string guid = null, int seq = 1, string artist = "Artist", string path = null)
         {
@@ -59,26 +44,12 @@ namespace DjJoox.Tests
             return Ui.Open(q);
         }
 
-        /// <summary>Clicks the button with the given text in the next message box (shown as a form under Mono).</summary>
-        static void AnswerMessageBox(string button)
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                if (box == null) return;
-                Application.Idle -= idle;
-                box.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == button).PerformClick();
-            };
-            Application.Idle += idle;
-        }
-
         /// <summary>A jukebox playing A (a 60-second file) with B and C still queued.</summary>
         static Jukebox PlayingJukebox()
         {
-            Enqueue("A", path: Wav(60));
-            Enqueue("B", path: Wav(60));
-            Enqueue("C", path: Wav(60));
+            Enqueue("A", path: Db.Wav("60s", 60));
+            Enqueue("B", path: Db.Wav("60s", 60));
+            Enqueue("C", path: Db.Wav("60s", 60));
             var jukebox = Ui.Open(new Jukebox());
             Assert.True(Ui.WaitFor(() => Ui.Find<Control>(jukebox, "txtSong").Text == "A" && QueueSongs() == "B,C"), "A should be playing");
             return jukebox;
@@ -222,12 +193,10 @@ namespace DjJoox.Tests
             Enqueue("A");
             Enqueue("B");
             var q = OpenQueue();
-            AnswerMessageBox("No");
-            Ui.Click(q, "btnClearQueue");
+            Assert.Equal(new[] { "Clear the Queue? / Are you sure?" }, Ui.Answering(DialogResult.No, () => Ui.Click(q, "btnClearQueue")));
             Assert.Equal("A,B", QueueSongs());
 
-            AnswerMessageBox("Yes");
-            Ui.Click(q, "btnClearQueue");
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(q, "btnClearQueue"));
             Assert.Equal(0, Db.Count("Queue"));
             Assert.Equal(0, Grid(q, "gvQueue").DataRowCount);
             Assert.Equal("0", Ui.Find<Label>(q, "lblSongsInQueue").Text);

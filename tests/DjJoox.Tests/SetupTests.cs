@@ -73,29 +73,6 @@ namespace DjJoox.Tests
             File.WriteAllBytes(path, file.ToArray());
         }
 
-        /// <summary>
-        /// Answers each message box shown while act runs (Mono shows them as forms of type MessageBoxForm) with the
-        /// button named by answer, and returns them as "caption / text".
-        /// </summary>
-        static List<string> Answering(DialogResult answer, Action act)
-        {
-            var shown = new List<string>();
-            var seen = new HashSet<Form>();
-            EventHandler idle = (s, e) =>
-            {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible && seen.Add(x)).ToList())
-                {
-                    shown.Add(f.Text + " / " + Ui.Field(f, "msgbox_text"));
-                    var buttons = f.Controls.OfType<Button>().ToList();
-                    (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString()) ?? buttons.First()).PerformClick();
-                }
-            };
-            Application.Idle += idle;
-            try { act(); }
-            finally { Application.Idle -= idle; }
-            return shown;
-        }
-
         Setup OpenSetup()
         {
             Db.Exec("update Settings set SongPath = @p0, DJCommentPath = @p1", Music, Comments);
@@ -110,7 +87,7 @@ namespace DjJoox.Tests
                 if (full) Ui.Find<RadioButton>(f, "rdoFullBuild").Checked = true;
                 Ui.Click(f, "btnStart");
             });
-            Assert.Empty(Answering(DialogResult.OK, () => Ui.Click(setup, "btnBuildMusicCollection")));
+            Assert.Empty(Ui.Answering(DialogResult.OK, () => Ui.Click(setup, "btnBuildMusicCollection")));
         }
 
         /// <summary>"WxH" of a stored JPEG, or "cut" when it does not end with the JPEG end marker.</summary>
@@ -234,13 +211,13 @@ namespace DjJoox.Tests
             Db.AddSong("Song", playCount: 5);
             Db.Exec("insert into PlayCountHistory (PathToSong, PlayCount) values ('/music/Artist/Album/Song.mp3', 5)");
             var setup = OpenSetup();
-            Assert.Empty(Answering(DialogResult.Yes, () => Ui.Click(setup, "btnClearHistoricalPlaycount")));
+            Assert.Empty(Ui.Answering(DialogResult.Yes, () => Ui.Click(setup, "btnClearHistoricalPlaycount")));
             Assert.Equal("Error / Please make a selection.", Ui.Alert(setup));
             Assert.Equal(5, Convert.ToInt32(Db.Scalar("select PlayCount from Songs")));
 
             Ui.Find<CheckBox>(setup, "chkClearHistoricalPlaycount").Checked = true;
             Assert.Equal(new[] { "Clear historical play count / Are you sure?" },
-                Answering(DialogResult.Yes, () => Ui.Click(setup, "btnClearHistoricalPlaycount")));
+                Ui.Answering(DialogResult.Yes, () => Ui.Click(setup, "btnClearHistoricalPlaycount")));
             Assert.Equal("Success / Historical play count cleared.", Ui.Alert(setup));
             Assert.Equal(0, Convert.ToInt32(Db.Scalar("select PlayCount from Songs")));
             Assert.Equal(0, Db.Count("PlayCountHistory"));
@@ -263,11 +240,11 @@ namespace DjJoox.Tests
             Assert.Equal("Error / Please make a selection.", Ui.Alert(setup));
 
             Ui.Find<CheckBox>(setup, "chkClearDjComments").Checked = true;
-            Assert.Equal(new[] { "Delete Dj comments / Are you sure?" }, Answering(DialogResult.No, () => Ui.Click(setup, "btnSubmit")));
+            Assert.Equal(new[] { "Delete Dj comments / Are you sure?" }, Ui.Answering(DialogResult.No, () => Ui.Click(setup, "btnSubmit")));
             Assert.Equal(2, Directory.GetFiles(Comments).Length);
             Assert.Equal(1, Db.Count("DjCommentFiles"));
 
-            Answering(DialogResult.Yes, () => Ui.Click(setup, "btnSubmit"));
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(setup, "btnSubmit"));
             Assert.Equal("Success / Dj comments deleted.", Ui.Alert(setup));
             Assert.Empty(Directory.GetFiles(Comments));
             Assert.Equal(0, Db.Count("DjCommentFiles"));

@@ -77,6 +77,21 @@ namespace DjJoox.Tests
             get { return File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cd_AlbumCoverNotFound.jpg")); }
         }
 
+        /// <summary>A silent 8 kHz mono WAV of the given length (in a temp folder unless one is given): the player reads its duration from the file.</summary>
+        public static string Wav(string name, int seconds, string folder = null)
+        {
+            folder = folder ?? Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "djjoox")).FullName;
+            string path = Path.Combine(folder, name + ".wav");
+            int n = 8000 * seconds;
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(System.Text.Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + n); w.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+                w.Write(System.Text.Encoding.ASCII.GetBytes("data")); w.Write(n); w.Write(Enumerable.Repeat((byte)128, n).ToArray());
+            }
+            return path;
+        }
+
         /// <summary>Adds a song row and returns its UniqueID.</summary>
         public static int AddSong(string song, string artist = "Artist", string album = "Album", string genre = "Rock",
                                   int year = 1985, string path = null, int playCount = 0)
@@ -100,6 +115,9 @@ namespace DjJoox.Tests
         {
             Find<Button>(parent, name).PerformClick();
             Application.DoEvents();
+            Exception ex = pending;
+            pending = null;
+            if (ex != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex).Throw();
         }
 
         /// <summary>Shows a form so that its Load handler runs.</summary>
@@ -136,8 +154,30 @@ namespace DjJoox.Tests
         }
 
         /// <summary>
-        /// Runs act on the next modal form of type T that the program opens, then closes it if act left it open.
+        /// Answers each message box shown while act runs (Mono shows them as forms of type MessageBoxForm) with the
+        /// button named by answer, and returns them as "caption / text".
         /// </summary>
+        public static List<string> Answering(DialogResult answer, Action act)
+        {
+            var shown = new List<string>();
+            var seen = new HashSet<Form>();
+            EventHandler idle = (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible && seen.Add(x)).ToList())
+                {
+                    shown.Add(f.Text + " / " + Field(f, "msgbox_text"));
+                    var buttons = f.Controls.OfType<Button>().ToList();
+                    (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString()) ?? buttons.First()).PerformClick();
+                }
+            };
+            Application.Idle += idle;
+            try { act(); }
+            finally { Application.Idle -= idle; }
+            return shown;
+        }
+
+        static Exception pending;
+
         static readonly List<Form> dialogs = new List<Form>();
 
         /// <summary>Disposes the dialogs of earlier tests (Mono may crash finalizing an undisposed form).</summary>
@@ -147,6 +187,9 @@ namespace DjJoox.Tests
             dialogs.Clear();
         }
 
+        /// <summary>
+        /// Runs act on the next modal form of type T that the program opens, then closes it if act left it open.
+        /// </summary>
         public static void WhenShown<T>(Action<T> act) where T : Form
         {
             EventHandler idle = null;
@@ -156,7 +199,8 @@ namespace DjJoox.Tests
                 if (f == null) return;
                 Application.Idle -= idle;
                 dialogs.Add(f);
-                act(f);
+                // An exception thrown here would stop the run in Mono's error dialog: it is thrown again by Click.
+                try { act(f); } catch (Exception ex) { pending = ex; }
                 if (!f.IsDisposed && f.Visible) f.Close();
             };
             Application.Idle += idle;

@@ -11,7 +11,7 @@ namespace DjJoox.Tests
     {
         public UserTests() { Db.Reset(); }
 
-        public void Dispose() { Dialogs.DisposeAll(); }
+        public void Dispose() { Ui.DisposeDialogs(); }
 
         static void AddUser(string name, string password)
         {
@@ -32,7 +32,7 @@ namespace DjJoox.Tests
         {
             var jukebox = Ui.Open(new Jukebox());
             string refused = null, done = null;
-            Dialogs.WhenShown<Requests>(f =>
+            Ui.WhenShown<Requests>(f =>
             {
                 Ui.Find<TextBox>(f, "txtSong").Text = "Africa";
                 Ui.Find<TextBox>(f, "txtArtist").Text = "Toto";
@@ -111,7 +111,7 @@ namespace DjJoox.Tests
         {
             AddUser("bob", "pw2");
             var f = Ui.Open(new UserMaintenance());
-            Dialogs.WhenShown<Register>(r =>
+            Ui.WhenShown<Register>(r =>
             {
                 Ui.Find<TextBox>(r, "txtUserName").Text = "amy";
                 Ui.Find<TextBox>(r, "txtPassword").Text = "pw1";

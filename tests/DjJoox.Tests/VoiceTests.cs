@@ -129,7 +129,7 @@ namespace DjJoox.Tests
         [Fact]
         public void PlayThisSongAgainRestartsAndSkipThisSongPlaysTheNext()
         {
-            string wav = Wav(30);
+            string wav = Db.Wav("30s", 30);
             Db.AddSong("Alpha", path: wav);
             Db.AddSong("Beta", path: wav);
             var j = Open(player: true);
@@ -176,20 +176,6 @@ namespace DjJoox.Tests
             Assert.Equal(new[] { alpha }, Queued());
             Assert.Equal(1, Db.Count("UserPlaylist", "DUserName = 'zoe' and DSongID = @p0", alpha));
             j.Close();
-        }
-
-        // A silent 8 kHz mono WAV of the given length, so the player has a real duration to play.
-        static string Wav(int seconds)
-        {
-            string path = Path.Combine(Path.GetTempPath(), "djjoox-voice-" + seconds + "s.wav");
-            int n = 8000 * seconds;
-            using (var w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + n); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-                w.Write(Encoding.ASCII.GetBytes("data")); w.Write(n); w.Write(Enumerable.Repeat((byte)128, n).ToArray());
-            }
-            return path;
         }
     }
 }
