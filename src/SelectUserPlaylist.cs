@@ -78,9 +78,14 @@ namespace DjJoox
                 return;
             }
 
-            UserPlaylist frmUserPlaylist = new UserPlaylist((string)lstUserPlaylists.SelectedItem);
-            frmUserPlaylist.ShowDialog(this);
+            OpenUserPlaylist((string)lstUserPlaylists.SelectedItem).ShowDialog(this);
             Close();
+        }
+
+        // SelectUserPlaylistToEdit opens the editor instead.
+        protected virtual Form OpenUserPlaylist(string UserName)
+        {
+            return new UserPlaylist(UserName);
         }
 
         private void btnBack_Click(object sender, EventArgs e)

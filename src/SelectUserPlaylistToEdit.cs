@@ -1,91 +1,21 @@
-using System;
-using System.Drawing;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 
 namespace DjJoox
 {
     /// <summary>
-    /// Lists the user playlists (UserPlaylistMaster, one per user, named after the user) and
-    /// opens the chosen one in EditUserPlaylist. The picker closes when that editor closes.
+    /// The user-playlist picker of SelectUserPlaylist, opening the chosen one in EditUserPlaylist.
+    /// The picker closes when that editor closes.
     /// </summary>
-    public partial class SelectUserPlaylistToEdit : Form
+    public class SelectUserPlaylistToEdit : SelectUserPlaylist
     {
         public SelectUserPlaylistToEdit()
         {
-            InitializeComponent();
+            Name = "SelectUserPlaylistToEdit";
         }
 
-        private void SelectUserPlaylistToEdit_Load(object sender, EventArgs e)
+        protected override Form OpenUserPlaylist(string UserName)
         {
-            this.Text = "Dj Joox  (" + this.Name + ")";
-            this.MinimizeBox = false;
-            this.MaximizeBox = false;
-            this.ControlBox = false;
-
-            GetColorScheme();
-            AlertControlSettings();
-            PopulateUserPlaylists();
-        }
-
-        private void GetColorScheme()
-        {
-            GetColorScheme getColorScheme = new GetColorScheme();
-            getColorScheme.GetColors();
-            this.BackColor = Color.FromArgb(getColorScheme.intRedHex, getColorScheme.intGreenHex, getColorScheme.intBlueHex);
-            lstUserPlaylists.BackColor = this.BackColor;
-        }
-
-        //alert control settings
-        public void AlertControlSettings()
-        {
-            this.acMessage.AutoFormDelay = 2000;
-            this.acMessage.AppearanceCaption.Font = new Font("Segoe UI", 12);
-            this.acMessage.AppearanceText.Font = new Font("Segoe UI", 12);
-            this.acMessage.AllowHotTrack = false;
-        }
-
-        private void PopulateUserPlaylists()
-        {
-            SqlConnection objConnection = null;
-            try
-            {
-                objConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
-                objConnection.Open();
-
-                SqlCommand objCommand = new SqlCommand("SELECT UserName FROM UserPlaylistMaster ORDER BY UserName", objConnection);
-                SqlDataReader objReader = objCommand.ExecuteReader();
-                while (objReader.Read())
-                {
-                    lstUserPlaylists.Items.Add(Convert.ToString(objReader["UserName"]).Trim());
-                }
-            }
-            finally
-            {
-                if (objConnection != null)
-                {
-                    objConnection.Close();
-                }
-            }
-        }
-
-        // Also wired to a double-click on the list.
-        private void btnSelect_Click(object sender, EventArgs e)
-        {
-            if (lstUserPlaylists.SelectedIndex < 0)
-            {
-                acMessage.Show(this, "Error", "Please select a user playlist.");
-                return;
-            }
-
-            EditUserPlaylist frmEditUserPlaylist = new EditUserPlaylist((string)lstUserPlaylists.SelectedItem);
-            frmEditUserPlaylist.ShowDialog(this);
-            Close();
-        }
-
-        private void btnBack_Click(object sender, EventArgs e)
-        {
-            Close();
+            return new EditUserPlaylist(UserName);
         }
     }
 }
