@@ -228,6 +228,9 @@ namespace DjJoox
                 GetBuildErrorsData(selectCommand); 
             }
 
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvBuildErrors.Columns.Count == 0) return;
+
             this.gvBuildErrors.CustomDrawColumnHeader += new ColumnHeaderCustomDrawEventHandler(gvBuildErrors_CustomDrawColumnHeader);
 
             // Columns exist only after the fill above has bound the table, so this loop must stay

@@ -761,7 +761,7 @@ namespace DjJoox
                 myConnection.Open();
                 SqlCommand myCommand = new SqlCommand("DeleteModifiedSong", myConnection);
                 myCommand.CommandType = CommandType.StoredProcedure;
-                myCommand.Parameters.Add("@ModifiedSong", SqlDbType.Char, 150);
+                myCommand.Parameters.Add("@ModifiedSong", SqlDbType.Char, 300);
                 myCommand.Parameters["@ModifiedSong"].Value = strModifiedSong;
                 myCommand.ExecuteNonQuery();
             }
@@ -798,6 +798,9 @@ namespace DjJoox
             LengthV2 = 0;
             strLengthV2 = "";
             hasV2Tag = false;
+            FrameHeaderFlag = false;
+            VBRFlag = false;
+            VariableBitRate2 = 0;
             MajorVersion = 0;
             MinorVersion = 0;
             strLyrics = "";
@@ -881,8 +884,7 @@ namespace DjJoox
             BinaryReader brStream = new BinaryReader(fstr, System.Text.Encoding.ASCII);
 
             // The first three bytes are compared with "ID3" further down. The bytes after them are
-            // read unconditionally, so a file without an ID3v2 header still yields a tag size
-            // built from whatever audio bytes sit there.
+            // read unconditionally; a file without an ID3v2 header gets no tag size from them below.
             string strID3Tag = new string(brStream.ReadChars(3));
 
             try { MajorVersion = Convert.ToInt32(brStream.ReadByte()); }
@@ -903,6 +905,14 @@ namespace DjJoox
             }
             catch { }
 
+            // Without an ID3v2 header those bytes were audio: the file is read again from its start as
+            // a tag of size 0, so the first frame header lies in the 10 bytes buffered below.
+            if (!strID3Tag.Equals("ID3"))
+            {
+                newTagSize = 0;
+                fstr.Position = 0;
+            }
+
             // The stored size excludes the 10-byte tag header, so it is added back here. Example:
             // size bytes 00 00 02 01 give 2*128+1 = 257, so TagLength = 267.
             TagLength = Convert.ToInt32(newTagSize + 10);
@@ -918,8 +928,8 @@ namespace DjJoox
             // Position just past the buffered bytes. The Xing search reads from here.
             long lngFrameStart = fstr.Position;
 
-            // Files without an ID3v2 header skip all tag, Xing and ID3v1 reading below, so their
-            // tag fields keep the values set by InitializeFieldsAndFlags.
+            // The frame header, Xing and ID3v1 reading below run for every file. Without an ID3v2
+            // header the buffer holds only the first 10 audio bytes, so no tag frame is found.
             if (!strID3Tag.Equals("ID3"))
             {
                 hasV2Tag = false;
@@ -927,61 +937,62 @@ namespace DjJoox
             else
             {
                 hasV2Tag = true;
+            }
 
-                try
+            try
+            {
+                //Verify the header is valid
+                byte[] buffer = this.en1252.GetBytes(this.en1252.GetString(chrBuffer));
+                string dataString = (this.en1252.GetString(buffer));
+
+                if (!FrameHeaderFlag)
                 {
-                    //Verify the header is valid
-                    byte[] buffer = this.en1252.GetBytes(this.en1252.GetString(chrBuffer));
-                    string dataString = (this.en1252.GetString(buffer));
-
-                    if (!FrameHeaderFlag)
-                    {
-                        ParseFrameHeader(buffer);
-                    }
-
-                    // Frame splitting, text cleanup and embedded picture extraction all happen
-                    // inside this call.
-                    ParseID3V2(dataString);
-                }
-                catch { }
-
-                //Get VBR bytes if not already output from encoder (if absent, must calculate from FileSize)
-                if (VBRFlag == false)
-                {
-                    byte[] chrFrameData2 = new byte[RestOfTagLength];
-                    byte[] VBRBytes = new byte[12];
-
-                    // This reads from the current stream position, which is right after the
-                    // buffered tag bytes.
-                    fstr.Read(chrFrameData2, 0, RestOfTagLength);
-                    byte[] VBRBuffer = this.en1252.GetBytes(this.en1252.GetString(chrFrameData2));
-                    string VBRdataString = (this.en1252.GetString(VBRBuffer));
-                    // The ASCII marker "Xing" starts a VBR info block. The 32-bit frame count sits
-                    // 8 bytes after the marker, so 12 bytes are copied.
-                    int VBRStart = VBRdataString.IndexOf("Xing");
-
-                    if (VBRStart != -1)
-                    {
-                        System.Array.Copy(VBRBuffer, VBRStart, VBRBytes, 0, 12);
-                        ParseVBR(VBRBytes);
-                    }
+                    ParseFrameHeader(buffer);
                 }
 
-                //Check if need to read using the 128 byte ID3V1.1 tag
-                HaveAllID3V1Fields();
-                // The ID3v1 tag is read only when at least one of title, artist, album, year,
-                // genre or track is missing from ID3v2. The V2 values still win later in
-                // BuildSongTable; V1 only fills gaps.
-                if (!HaveAllID3V1Fields())
+                // Frame splitting, text cleanup and embedded picture extraction all happen
+                // inside this call.
+                ParseID3V2(dataString);
+            }
+            catch { }
+
+            //Get VBR bytes if not already output from encoder (if absent, must calculate from FileSize)
+            //A tag size past the end of the file leaves nothing to search
+            if (VBRFlag == false && RestOfTagLength > 0)
+            {
+                byte[] chrFrameData2 = new byte[RestOfTagLength];
+                byte[] VBRBytes = new byte[12];
+
+                // This reads from the current stream position, which is right after the
+                // buffered tag bytes.
+                fstr.Read(chrFrameData2, 0, RestOfTagLength);
+                byte[] VBRBuffer = this.en1252.GetBytes(this.en1252.GetString(chrFrameData2));
+                string VBRdataString = (this.en1252.GetString(VBRBuffer));
+                // The ASCII marker "Xing" starts a VBR info block. The 32-bit frame count sits
+                // 8 bytes after the marker, so 12 bytes are copied.
+                int VBRStart = VBRdataString.IndexOf("Xing");
+
+                if (VBRStart != -1)
                 {
-                    byte[] chrBuffer2 = new byte[128];
-                    //Move to where we expect the id3v1 tag to be
-                    brStream.BaseStream.Seek(-128, SeekOrigin.End);
-                    //Read our version one tag
-                    brStream.Read(chrBuffer2, 0, 128);
-                    byte[] Id3V1buffer1252 = this.en1252.GetBytes(this.en1252.GetString(chrBuffer2));
-                    ReadID3V1(Id3V1buffer1252);
+                    System.Array.Copy(VBRBuffer, VBRStart, VBRBytes, 0, 12);
+                    ParseVBR(VBRBytes);
                 }
+            }
+
+            //Check if need to read using the 128 byte ID3V1.1 tag
+            HaveAllID3V1Fields();
+            // The ID3v1 tag is read only when at least one of title, artist, album, year,
+            // genre or track is missing from ID3v2. The V2 values still win later in
+            // BuildSongTable; V1 only fills gaps.
+            if (!HaveAllID3V1Fields())
+            {
+                byte[] chrBuffer2 = new byte[128];
+                //Move to where we expect the id3v1 tag to be
+                brStream.BaseStream.Seek(-128, SeekOrigin.End);
+                //Read our version one tag
+                brStream.Read(chrBuffer2, 0, 128);
+                byte[] Id3V1buffer1252 = this.en1252.GetBytes(this.en1252.GetString(chrBuffer2));
+                ReadID3V1(Id3V1buffer1252);
             }
 
             fstr.Close();
@@ -1123,6 +1134,7 @@ namespace DjJoox
                     //all non-ascii characters, so lyrics will display in non-english languages
                     strLyrics = "Y";
                     LyricsV2 = CleanUpFrame(strLyricFrame);
+                    strLyrics = "";
                 }
 
                 if (strLyricFrame.Contains("TLEN"))
@@ -1151,17 +1163,19 @@ namespace DjJoox
                         PictureByteArray2 = this.en1252.GetBytes(strLyricFrame.Substring(strLyricFrame.IndexOf("APIC")));
                         // The bytes are matched as a hex string, two hex chars per byte. An index
                         // in this string is therefore always even when it starts on a byte
-                        // boundary.
+                        // boundary, so a match at an odd index is passed over.
                         string strPictureHex = BitConverter.ToString(PictureByteArray2).Replace("-", "");
+                        int intPictureStart = strPictureHex.IndexOf("FFD8FFE0");
+                        while (intPictureStart % 2 == 1) intPictureStart = strPictureHex.IndexOf("FFD8FFE0", intPictureStart + 1);
 
                         // FFD8 is the JPEG start-of-image marker and FFE0 the APP0 marker that
                         // follows it in JFIF files. A JPEG starting with any other segment is not
                         // found, and PNG pictures are never found.
-                        if (strPictureHex.IndexOf("FFD8FFE0") != -1)
+                        if (intPictureStart != -1)
                         {
                             // Everything from the marker to the end of this frame piece is taken
                             // as the image. Trailing bytes after the JPEG end marker are included.
-                            string strPictureHex2 = strPictureHex.Substring(strPictureHex.IndexOf("FFD8FFE0"));
+                            string strPictureHex2 = strPictureHex.Substring(intPictureStart);
 
                             int strPictureMax = strPictureHex2.Length;
 
@@ -1595,6 +1609,7 @@ namespace DjJoox
             //Save the thumbnail to the memory stream
             MemoryStream m = new MemoryStream();
             smallimg.Save(m, System.Drawing.Imaging.ImageFormat.Jpeg);
+            smallimg.Dispose();
 
             //Create the byte array
             PictureByteArray1 = new byte[m.Length];
@@ -1640,6 +1655,7 @@ namespace DjJoox
             //Save the thumbnail to the memory stream
             MemoryStream m = new MemoryStream();
             smallimg.Save(m, System.Drawing.Imaging.ImageFormat.Jpeg);
+            smallimg.Dispose();
 
             //Create the byte array
             PictureByteArray3 = new byte[m.Length];
@@ -2181,6 +2197,10 @@ namespace DjJoox
             {
                 MessageBox.Show(ex.Message);
             }
+            finally
+            {
+                if (myConnection != null) myConnection.Close();
+            }
         }
 
         private void spdWriteBuildError(string ErrorMessage, string filename)
@@ -2234,9 +2254,9 @@ namespace DjJoox
         /// </summary>
         private void BuildAlbumTable()
         {
+            SqlConnection myConnection = null;
             try
             {
-                SqlConnection myConnection = null;
                 myConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
                 SqlCommand myCommand = new SqlCommand("INSERT INTO Albums (Artist,AlbumTitle,AlbumGenre,AlbumDecade,AlbumCover,AlbumCoverSmall,DateAdded)"
                 + " VALUES (@Artist,@AlbumTitle,@AlbumGenre,@AlbumDecade,@AlbumCover,@AlbumCoverSmall,@DateAdded)", myConnection);
@@ -2280,6 +2300,10 @@ namespace DjJoox
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (myConnection != null) myConnection.Close();
             }
         }
 

@@ -382,10 +382,13 @@ namespace DjJoox
             {
                 if (MessageBox.Show("Are you sure?", "Delete Dj comments", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // delete audio files
-                    string[] files = System.IO.Directory.GetFiles(DJCommentPath);
-                    foreach (string file in files)
-                        System.IO.File.Delete(file);
+                    // delete audio files (the same folder check as for the Build button)
+                    if (System.IO.Directory.Exists(DJCommentPath))
+                    {
+                        string[] files = System.IO.Directory.GetFiles(DJCommentPath);
+                        foreach (string file in files)
+                            System.IO.File.Delete(file);
+                    }
 
                     DeleteAllComments();
                     acMessage.Show(this, "Success", "Dj comments deleted.");

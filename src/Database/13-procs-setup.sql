@@ -124,14 +124,12 @@ BEGIN
   UPDATE Songs s SET s.RemoveFromCollection = 'N' WHERE s.PathToSong = TRIM(PathToSong);
 END //
 
--- The file is new or changed: drop its song row and build errors; it is read again. The caller sends at most
--- 150 characters, so a path cut there matches by its start.
+-- The file is new or changed: drop its song row and build errors; it is read again.
 DROP PROCEDURE IF EXISTS DeleteModifiedSong //
-CREATE PROCEDURE DeleteModifiedSong(IN ModifiedSong VARCHAR(150))
+CREATE PROCEDURE DeleteModifiedSong(IN ModifiedSong VARCHAR(300))
 BEGIN
-  DECLARE cut BOOLEAN DEFAULT CHAR_LENGTH(TRIM(ModifiedSong)) >= 150;
-  DELETE FROM Songs WHERE PathToSong = TRIM(ModifiedSong) OR (cut AND LEFT(PathToSong, 150) = TRIM(ModifiedSong));
-  DELETE FROM BuildErrors WHERE BuildErrorPath = TRIM(ModifiedSong) OR (cut AND LEFT(BuildErrorPath, 150) = TRIM(ModifiedSong));
+  DELETE FROM Songs WHERE PathToSong = TRIM(ModifiedSong);
+  DELETE FROM BuildErrors WHERE BuildErrorPath = TRIM(ModifiedSong);
 END //
 
 DROP PROCEDURE IF EXISTS CheckIfArtistExists //

@@ -41,8 +41,13 @@ namespace DjJoox.Tests
             }
         }
 
-        /// <summary>An MP3: an ID3v2.3 tag (a null artist leaves TPE1 out), then three silent MPEG-1 Layer III frames.</summary>
-        static void Mp3(string path, string title, string artist, string album, byte[] picture = null)
+        /// <summary>
+        /// An MP3: an ID3v2.3 tag (a null artist leaves TPE1 out; v1 puts an ID3v1 tag at the end instead), then silent
+        /// MPEG-1 Layer III frames of the given bitrate byte (0x90: 128 kbps, 0x50: 64 kbps), the first holding a Xing
+        /// block that counts xing frames when xing is not 0.
+        /// </summary>
+        static void Mp3(string path, string title, string artist, string album, byte[] picture = null,
+                        int frames = 3, byte bitrate = 0x90, int xing = 0, bool v1 = false)
         {
             var tag = new MemoryStream();
             Action<string, byte[]> frame = (id, data) =>
@@ -61,13 +66,28 @@ namespace DjJoox.Tests
             if (picture != null) frame("APIC", new byte[] { 0 }.Concat(Encoding.ASCII.GetBytes("image/jpeg\0")).Concat(new byte[] { 3, 0 }).Concat(picture).ToArray());
             int n = (int)tag.Length;
             var file = new MemoryStream();
-            file.Write(new byte[] { (byte)'I', (byte)'D', (byte)'3', 3, 0, 0, (byte)(n >> 21 & 127), (byte)(n >> 14 & 127), (byte)(n >> 7 & 127), (byte)(n & 127) }, 0, 10);
-            tag.WriteTo(file);
-            for (int i = 0; i < 3; i++)
+            if (!v1)
+            {
+                file.Write(new byte[] { (byte)'I', (byte)'D', (byte)'3', 3, 0, 0, (byte)(n >> 21 & 127), (byte)(n >> 14 & 127), (byte)(n >> 7 & 127), (byte)(n & 127) }, 0, 10);
+                tag.WriteTo(file);
+            }
+            for (int i = 0; i < frames; i++)
             {
                 var f = new byte[417]; // 128 kbps, 44.1 kHz: 144 * 128000 / 44100 bytes
-                f[0] = 0xFF; f[1] = 0xFB; f[2] = 0x90; f[3] = 0x64;
+                f[0] = 0xFF; f[1] = 0xFB; f[2] = bitrate; f[3] = 0x64;
+                if (i == 0 && xing != 0) Encoding.ASCII.GetBytes("Xing\0\0\0\x01").Concat(new[] { (byte)(xing >> 24), (byte)(xing >> 16), (byte)(xing >> 8), (byte)xing }).ToArray().CopyTo(f, 36);
                 file.Write(f, 0, f.Length);
+            }
+            if (v1)
+            {
+                var t = new byte[128];
+                Encoding.ASCII.GetBytes("TAG").CopyTo(t, 0);
+                Encoding.ASCII.GetBytes(title).CopyTo(t, 3);
+                Encoding.ASCII.GetBytes(artist).CopyTo(t, 33);
+                Encoding.ASCII.GetBytes(album).CopyTo(t, 63);
+                Encoding.ASCII.GetBytes("1985").CopyTo(t, 93);
+                t[126] = 1; t[127] = 17; // track 1, Rock
+                file.Write(t, 0, t.Length);
             }
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, file.ToArray());
@@ -182,6 +202,28 @@ namespace DjJoox.Tests
             setup.Close();
         }
 
+        // Job 65 on several files: each file's own frame header, Xing block and ID3v1 tag give its length and fields.
+        // Folders A and B hold the same two names the other way round, so in either directory order a constant-bitrate
+        // file is read after a Xing (variable bitrate) one.
+        [Fact]
+        public void BuildReadsEachFilesOwnHeaderAndTags()
+        {
+            Mp3(Path.Combine(Music, "A", "A", "1.mp3"), "Vbr A", "A", "A", frames: 400, xing: 1600);
+            Mp3(Path.Combine(Music, "A", "A", "2.mp3"), "Cbr 128", "A", "A", frames: 400);
+            Mp3(Path.Combine(Music, "B", "B", "1.mp3"), "Cbr 64", "B", "B", frames: 400, bitrate: 0x50);
+            Mp3(Path.Combine(Music, "B", "B", "2.mp3"), "Vbr B", "B", "B", frames: 400, xing: 1600);
+            Mp3(Path.Combine(Music, "C", "C", "1.mp3"), "Old tag", "Artist C", "Album C", frames: 400, v1: true);
+            var setup = OpenSetup();
+            Build(setup);
+
+            // 166,8xx bytes: 1,335 kbit at 128 kbps, 64 kbps, and the Xing average of 32 kbps.
+            Assert.Equal(new[] { "Cbr 128|10", "Cbr 64|21", "Old tag|10", "Vbr A|42", "Vbr B|42" },
+                Db.Rows("select Song, LengthInSeconds from Songs order by Song").Select(r => r[0] + "|" + r[1]));
+            Assert.Equal("Artist C|Album C|1985|Rock|1", string.Join("|", Db.Rows("select Artist, AlbumTitle, Year, Genre, Track from Songs where Song = 'Old tag'").Single()));
+            Assert.Equal(0, Db.Count("BuildErrors"));
+            setup.Close();
+        }
+
         // Job 66: a file without an artist is built as "Unknown artist" and listed by BuildErrors, opened modeless
         // (several copies may be open).
         [Fact]
@@ -201,6 +243,15 @@ namespace DjJoox.Tests
             var row = ((System.Data.DataTable)Ui.Field(errors[0], "dtBuildErrors")).Rows[0];
             Assert.Equal("Unknown artist|" + path, row[0] + "|" + row[1]);
             errors.ForEach(f => f.Close());
+
+            // The query fails: the error is shown and the form opens empty.
+            Db.WithoutTable("BuildErrors", () =>
+            {
+                BuildErrors failed = null;
+                Assert.Equal(new[] { " / Error has occurred." }, Ui.Answering(DialogResult.OK, () => failed = Ui.Open(new BuildErrors())));
+                Assert.Equal("0", Ui.Find<Label>(failed, "lblNumberOfErrors").Text);
+                failed.Close();
+            });
             setup.Close();
         }
 
@@ -250,6 +301,16 @@ namespace DjJoox.Tests
             Assert.Equal(0, Db.Count("DjCommentFiles"));
             Assert.Equal(0, Db.Count("Queue"));
             Assert.Equal(1, Db.Count("DjComments"));
+            setup.Close();
+
+            // With no comment folder set there are no files to delete; the rows still go.
+            Db.Exec("insert into DjCommentFiles (PathToDjComment, FoundFlag) values (@p0, 'Y')", wav);
+            Db.Exec("update Settings set DJCommentPath = ''");
+            setup = Ui.Open(new Setup());
+            Ui.Find<CheckBox>(setup, "chkClearDjComments").Checked = true;
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(setup, "btnSubmit"));
+            Assert.Equal("Success / Dj comments deleted.", Ui.Alert(setup));
+            Assert.Equal(0, Db.Count("DjCommentFiles"));
             setup.Close();
         }
     }

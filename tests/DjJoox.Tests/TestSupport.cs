@@ -62,6 +62,14 @@ namespace DjJoox.Tests
             return Convert.ToInt32(Scalar("select count(*) from " + table + " where " + where, args));
         }
 
+        /// <summary>Runs act while the table is renamed away, so that every query on it fails.</summary>
+        public static void WithoutTable(string table, Action act)
+        {
+            Exec("RENAME TABLE `" + table + "` TO `" + table + "_away`");
+            try { act(); }
+            finally { Exec("RENAME TABLE `" + table + "_away` TO `" + table + "`"); }
+        }
+
         /// <summary>Empties every table and loads the seed rows again.</summary>
         public static void Reset()
         {
