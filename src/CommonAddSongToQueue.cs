@@ -244,6 +244,7 @@ namespace DjJoox
                     GetDJCommentPart2(2);
                 }
             }
+            synthesizer.Dispose();
         }
         //---------------------------------------
         //  Add Song To Queue
@@ -508,9 +509,8 @@ namespace DjJoox
                 {
                     DJYear = 2000;
                 }
-                // Padded Char(6) output, hence the Trim. A decade not listed leaves
-                // strDJDecadeDescription unchanged, and it is null if nothing was ever set.
-                // Comments 4 and 6 call Trim on it.
+                // Padded Char(6) output, hence the Trim. A decade not listed is spoken as it is
+                // stored, e.g. "1890s". Comments 4 and 6 call Trim on it.
                 switch (DJDecade.Trim())
                 {
                     // "0s" is read the same as "2000s".
@@ -573,6 +573,9 @@ namespace DjJoox
                         break;
                     case "2090s":
                         strDJDecadeDescription = "twenty nineties";
+                        break;
+                    default:
+                        strDJDecadeDescription = DJDecade.Trim();
                         break;
                 }
             }

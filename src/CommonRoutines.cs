@@ -30,6 +30,7 @@ namespace DjJoox
             VoiceAction = "D"; //Delete Voices
             VoiceDescription = "";
             VoiceIndex = 0;
+            VoiceCounter = -1;
             // Must run before the adds, or voices from an earlier run would stay in the table next
             // to the new rows.
             spdVoiceTable(VoiceAction);
@@ -65,6 +66,7 @@ namespace DjJoox
                 }
 
             }
+            speechSynthesizer.Dispose();
         }
         /// <summary>
         /// The stored procedure reads the fields set by the caller. Only the action is passed in,

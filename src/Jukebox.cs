@@ -3389,9 +3389,9 @@ namespace DjJoox
 
             public void spdAddSongToSongHistory(int SongToPlay)
             {
-                // dt is fixed when the form is created, so every history row uses that date. The
-                // yyyy/MM/dd format fits the 10-character parameter.
-                currentDate = dt.ToString("yyyy/MM/dd");
+                // The date the song is played on. The yyyy/MM/dd format fits the 10-character
+                // parameter.
+                currentDate = DateTime.Now.ToString("yyyy/MM/dd");
                 SqlConnection cn = null;
                 try
                 {

@@ -198,9 +198,12 @@ namespace DjJoox
             cmdDjComments = new SqlCommand("SELECT DjCommentNumber, DjComment From DjComments", JukeboxDBConnection);
             GetDjComments(cmdDjComments);
 
-            // PopulateDjCommentsGrid runs again after each successful add, so this line attaches
-            // the header handler one more time on every run and the header is drawn that many
-            // times.
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvDjComments.Columns.Count == 0) return;
+
+            // PopulateDjCommentsGrid runs again after each successful add, so the handler is
+            // detached first and attached once.
+            gvDjComments.CustomDrawColumnHeader -= new ColumnHeaderCustomDrawEventHandler(gvDjComments_CustomDrawColumnHeader);
             gvDjComments.CustomDrawColumnHeader += new ColumnHeaderCustomDrawEventHandler(gvDjComments_CustomDrawColumnHeader);
             // Columns exist only after the data source is bound, so this loop and the Columns[0]
             // line must stay after GetDjComments.
@@ -371,6 +374,7 @@ namespace DjJoox
             djCommentForm.StartPosition = FormStartPosition.CenterParent;
             djCommentForm.ShowDialog(this);
             strDjCommentAddedSuccessfully = djCommentForm.strDjCommentAddedSuccessfully;
+            djCommentForm.Dispose();
             // The grid is reloaded only when the add dialog reports "Y"; any other value,
             // including null, leaves the current rows as they are.
             if (strDjCommentAddedSuccessfully == "Y")

@@ -135,9 +135,11 @@ namespace DjJoox
                     "ltrim(rtrim(AlbumTitle)) as Album, DateAdded FROM " +
                     "Requests order by Artist", JukeboxDBConnection);
                 // Columns are created from the filled table, so the column loop and the
-                // index-based settings below must come after this call. If the query fails, the
-                // grid has no columns and Columns[0] throws.
+                // index-based settings below must come after this call.
                 GetRequestsData(selectCommand);
+
+                // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+                if (this.gvRequests.Columns.Count == 0) return;
                 // This subscribes again every time the grid is repopulated, so a second call would
                 // add the handler twice.
                 gvRequests.CustomDrawColumnHeader += gvRequests_CustomDrawColumnHeader;
@@ -292,9 +294,9 @@ namespace DjJoox
                 if (saveFile.ShowDialog() != DialogResult.Cancel)
                 {
                     var exportFilePath = saveFile.FileName;
-                    // Extension includes the leading dot and keeps the case typed in the dialog. A
-                    // name like "x.XLS" or "x.htm" matches no case, and nothing is written.
-                    string fileExtenstion = new FileInfo(exportFilePath).Extension;
+                    // Extension includes the leading dot, in lower case whatever was typed in the
+                    // dialog. A name like "x.htm" matches no case, and nothing is written.
+                    string fileExtenstion = new FileInfo(exportFilePath).Extension.ToLower();
 
                     switch (fileExtenstion)
                     {

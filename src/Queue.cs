@@ -298,6 +298,11 @@ namespace DjJoox
             GetQueueData(selectCommand);
             }
 
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvQueue.Columns.Count == 0) return;
+
+            // Every queue button reloads the grid, so the handler is detached first and attached once.
+            gvQueue.CustomDrawColumnHeader -= new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvQueue_CustomDrawColumnHeader);
             gvQueue.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvQueue_CustomDrawColumnHeader);
 
             foreach (GridColumn c in gvQueue.Columns)

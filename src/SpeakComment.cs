@@ -267,7 +267,8 @@ namespace DjJoox
         {            
             // Any double quotes are removed, because the path is wrapped in quotes inside the MCI
             // command string.
-            mciSendString("save recsound " + "\"" + strFullPath.Replace("\"", "") + "\"", "", 0, 0);
+            // A save that fails (e.g. the folder is missing) leaves no file to add or preview.
+            bool saved = mciSendString("save recsound " + "\"" + strFullPath.Replace("\"", "") + "\"", "", 0, 0) == 0;
             mciSendString("close recsound ", "", 0, 0);
 
             //Stop
@@ -275,9 +276,13 @@ namespace DjJoox
             // Stops any preview still playing, so a new preview starts from the newly saved file.
             objStop.Audio.Stop();
 
-            btnAddComment.Enabled = true;
-            btnPreview.Enabled = true;
+            btnAddComment.Enabled = saved;
+            btnPreview.Enabled = saved;
             btnRecord.Enabled = true;
+            if (!saved)
+            {
+                acMessage.Show(this, "Error", "Couldn't create comment.");
+            }
         }
 
         private void btnPreview_Click(object sender, EventArgs e)
@@ -294,8 +299,8 @@ namespace DjJoox
             // songs since the form opened.
             CheckIfSongInQueue();
             // Adding is allowed only while the count is strictly below the limit; at a limit of 10
-            // it works up to 9 songs already queued.
-            if (SongsInQueue < intMaximumNumberOfSongsInQueue)
+            // it works up to 9 songs already queued. A playlist is not limited.
+            if (strPlaylistName != String.Empty || SongsInQueue < intMaximumNumberOfSongsInQueue)
             {
                 // strDjCommentName comes from the last Record click, not from the current text, so
                 // editing the name after recording does not change this check.
@@ -351,9 +356,8 @@ namespace DjJoox
                 objSqlCommand.CommandType = CommandType.StoredProcedure;
                
                 objSqlCommand.Parameters.Add("@UserCommentName", SqlDbType.Char, 150);
-                // The name is read again from the text box here, so it can differ from the name
-                // used to build strFullPath if it was edited after recording.
-                objSqlCommand.Parameters["@UserCommentName"].Value = txtName.Text.Trim();
+                // The name the recording was saved under, even if the text box was edited since.
+                objSqlCommand.Parameters["@UserCommentName"].Value = strDjCommentName;
 
                 objSqlCommand.Parameters.Add("@PathToUserComment", SqlDbType.Char, 300);
                 objSqlCommand.Parameters["@PathToUserComment"].Value = strFullPath;
@@ -414,7 +418,7 @@ namespace DjJoox
                 objSqlCommand.CommandType = CommandType.StoredProcedure;
 
                 objSqlCommand.Parameters.Add("@UserCommentName", SqlDbType.Char, 150);
-                objSqlCommand.Parameters["@UserCommentName"].Value = txtName.Text.Trim();
+                objSqlCommand.Parameters["@UserCommentName"].Value = strDjCommentName;
 
                 objSqlCommand.Parameters.Add("@PathToUserComment", SqlDbType.Char, 300);
                 objSqlCommand.Parameters["@PathToUserComment"].Value = strFullPath;
@@ -505,6 +509,8 @@ namespace DjJoox
 
         private void btnBack_Click(object sender, EventArgs e)
         {
+            // A recording still running is closed, so the alias can be opened again.
+            mciSendString("close recsound", "", 0, 0);
             Close();
         }        
     }

@@ -17,6 +17,10 @@ namespace DjJoox
             {
                 components.Dispose();
             }
+            if (disposing && (synthesizer != null))
+            {
+                synthesizer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -327,8 +327,8 @@ namespace DjJoox
         {
             //check how many songs are in the queue
             CheckIfSongInQueue();
-            //if the allowed number of songs is in the queue, don't let them add another
-            if (SongsInQueue < intMaximumNumberOfSongsInQueue)
+            //if the allowed number of songs is in the queue, don't let them add another (a playlist is not limited)
+            if (strPlaylistName != string.Empty || SongsInQueue < intMaximumNumberOfSongsInQueue)
             {
                 //get the selected comment name
                 strDjCommentName = txtName.Text.Trim();
@@ -358,6 +358,8 @@ namespace DjJoox
                         promptStyle.Rate = PromptRate.Medium;
                         promptStyle.Volume = PromptVolume.ExtraLoud;
                         promptStyle.Emphasis = PromptEmphasis.Strong;
+                        //start from an empty prompt, without the text of an earlier attempt
+                        DJCommentPrompt.ClearContent();
                         DJCommentPrompt.StartStyle(promptStyle);
 
                         //get the user comment text, the end of sentence pause, program the voice settings 
@@ -393,6 +395,7 @@ namespace DjJoox
                     }
                     catch
                     {
+                        synthesizer.SetOutputToDefaultAudioDevice();
                         acMessage.Show(this, "Error", "Couldn't create comment.");
                     }
                 }

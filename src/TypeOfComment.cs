@@ -45,6 +45,7 @@ namespace DjJoox
             TypeComment frmTypeComment = new TypeComment(strGuid, intGuidSequence, strPlaylistName);
             frmTypeComment.StartPosition = FormStartPosition.CenterParent;
             frmTypeComment.ShowDialog(this);
+            frmTypeComment.Dispose();
             Close();
         }
 
@@ -53,6 +54,7 @@ namespace DjJoox
             SpeakComment frmSpeakComment = new SpeakComment(strGuid, intGuidSequence, strPlaylistName);
             frmSpeakComment.StartPosition = FormStartPosition.CenterParent;
             frmSpeakComment.ShowDialog(this);
+            frmSpeakComment.Dispose();
             Close();
         }
 

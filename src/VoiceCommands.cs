@@ -238,9 +238,9 @@ namespace DjJoox
                 fileDialog.Filter = "Excel (2003)(.xls)|*.xls|Excel (2010) (.xlsx)|*.xlsx |RichText File (.rtf)|*.rtf |Pdf File (.pdf)|*.pdf |Html File (.html)|*.html|Text File (.txt)|*.txt|Comma Separated File (.csv)|*.csv";
                 if (fileDialog.ShowDialog() == DialogResult.Cancel) return;
                 string fileName = fileDialog.FileName;
-                // FileInfo.Extension includes the leading dot and keeps the case the user typed,
-                // so ".XLS" matches no case below and nothing is written.
-                string fileExtenstion = new FileInfo(fileName).Extension;
+                // FileInfo.Extension includes the leading dot; it is lowered, so ".XLS" matches
+                // ".xls" below whatever case the user typed.
+                string fileExtenstion = new FileInfo(fileName).Extension.ToLower();
 
                 // An extension not listed here, for example from a typed name with no matching
                 // filter, falls through and no file is written without any message.

@@ -56,7 +56,7 @@ namespace System.Speech.Synthesis
         public VoiceInfo VoiceInfo { get; internal set; }
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         static List<InstalledVoice> voices;
         VoiceInfo voice;
@@ -89,6 +89,8 @@ namespace System.Speech.Synthesis
                 if (iv.VoiceInfo.Name == name) { voice = iv.VoiceInfo; return; }
             throw new ArgumentException("Cannot set voice. No matching voice is installed or the voice was disabled.", "name");
         }
+
+        public void Dispose() { }   // each espeak-ng run ends within its call: nothing is held
 
         public void SetOutputToWaveFile(string path) { waveFile = path; }
         public void SetOutputToDefaultAudioDevice() { waveFile = null; }

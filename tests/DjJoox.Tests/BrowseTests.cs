@@ -386,7 +386,8 @@ namespace DjJoox.Tests
                     Assert.Equal("Joox play the song <song>", sheet.GetRow(8).GetCell(1).ToString());
                     Assert.Equal(Db.Count("VoiceCommands"), sheet.LastRowNum);
                 }
-                Assert.Equal(new[] { "commands.csv", "commands.xlsx" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));   // an upper-case extension writes nothing
+                Assert.Equal(new[] { "commands.csv", "commands.CSV", "commands.xlsx" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(File.ReadAllText(csv), File.ReadAllText(upper));   // an upper-case extension writes the same file
             });
             Directory.Delete(dir, true);
         }

@@ -120,16 +120,18 @@ namespace DjJoox.Tests
             Ui.Click(f, "btnAddComment");
             Assert.Equal("Error / Please enter a comment name.", Ui.Alert(f));
             Assert.Equal(0, Db.Count("Playlist") + Directory.GetFiles(dir).Length);
+            name.Text = "Again";   // saves this text alone, not the failed attempt's too
+            Ui.Click(f, "btnAddComment");
+            Assert.Equal("Success! / Your comment was created.", Ui.Alert(f));
             Db.Exec("update UserOptions set OptionValue = 0 where OptionNumber = 9");
-            f.Close();
 
-            f = Ui.Open(new TypeComment("g1", 1, "Party"));
+            // The queue limit stops a comment for the queue, not one for a playlist.
+            f = Ui.Open(new TypeComment("g1", 1, ""));
             Ui.Find<TextBox>(f, "txtName").Text = "Shout";
             ChooseVoice(f);
             Ui.Click(f, "btnAddComment");
             Assert.Equal("Error / Queue limit has been reached.", Ui.Alert(f));
             f.Close();
-            Db.Exec("update UserOptions set OptionValue = 100 where OptionNumber = 9");
 
             f = Ui.Open(new TypeComment("g1", 1, "Party"));
             Ui.Find<TextBox>(f, "txtUserComment").Text = "Party time";
@@ -138,8 +140,9 @@ namespace DjJoox.Tests
             Ui.Click(f, "btnAddComment");
             Assert.Equal("Success! / Your comment was created.", Ui.Alert(f));
             AssertWav(Path.Combine(dir, "Shout.wav"));
+            Assert.Equal(new FileInfo(Path.Combine(dir, "Shout.wav")).Length, new FileInfo(Path.Combine(dir, "Again.wav")).Length);
             Assert.Equal(0, Db.Count("Queue"));
-            var row = Db.Rows("select DSongID, DSong, DPathToSong, DGuid, DGuidSequence from Playlist where DPlaylistName = 'Party'").Single();
+            var row = Db.Rows("select DSongID, DSong, DPathToSong, DGuid, DGuidSequence from Playlist where DPlaylistName = 'Party' and DSong = 'Shout'").Single();
             Assert.Equal(new object[] { 0, "Shout", dir + "\\Shout.wav", "g1", 1 }, new object[] { Convert.ToInt32(row[0]), row[1], row[2], row[3], Convert.ToInt32(row[4]) });
         }
 
@@ -193,6 +196,15 @@ namespace DjJoox.Tests
             Assert.Equal("Keep dancing", Db.Scalar("select DjComment from DjComments where DjComment like 'Keep%'"));
             Assert.Equal(2, Grid(f).DataRowCount);
             f.Close();
+
+            // The query fails: the error is shown and the form opens empty.
+            Db.WithoutTable("DjComments", () =>
+            {
+                Assert.Equal(new[] { " / Error has occurred." }, Ui.Answering(DialogResult.OK, () => f = Ui.Open(new MaintainDjComments())));
+                Assert.True(f.Visible);
+                Assert.Equal(0, Grid(f).DataRowCount);
+                f.Close();
+            });
         }
 
         [Fact]

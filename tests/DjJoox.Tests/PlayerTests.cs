@@ -279,6 +279,20 @@ namespace DjJoox.Tests
             Queue("Three");
             Assert.Equal(0, Db.Count("Queue", "QSongID = 0"));
             Assert.Equal(2, Db.Count("Queue"));
+
+            // The comments that speak the decade (picks 4 and 6) on a decade with no spoken name still queue the song.
+            Db.Exec("update Settings set DjCommentVoice = @p0", Voice);
+            int old = Db.AddSong("Old", year: 1895, path: Db.Wav("Old", 30, Dir));
+            int pick = 0, tries = 0;
+            while (pick != 4 && pick != 6 && tries++ < 40)
+            {
+                Db.Exec("delete from Queue");
+                var q = new CommonAddSongToQueue();
+                q.spdAddSongToQueue(old, Guid.NewGuid().ToString(), 0, "", "N");
+                pick = (int)Ui.Field(q, "WhichDJCommentRandomNumber");
+            }
+            Assert.True(pick == 4 || pick == 6, "pick " + pick);
+            Assert.Equal(1, Db.Count("Queue", "QSongID = @p0", old));
         }
 
         [Fact]

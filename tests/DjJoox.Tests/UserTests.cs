@@ -67,6 +67,14 @@ namespace DjJoox.Tests
             Ui.Click(f, "btnDeleteAll");
             Assert.Equal(0, Db.Count("Requests"));
             f.Close();
+
+            // The query fails: the error is shown and the form opens empty.
+            Db.WithoutTable("Requests", () =>
+            {
+                Assert.Equal(new[] { " / Error has occurred." }, Ui.Answering(DialogResult.OK, () => f = Ui.Open(new MaintainRequests())));
+                Assert.True(f.Visible);
+                f.Close();
+            });
         }
 
         [Fact]
