@@ -211,8 +211,13 @@ namespace DjJoox
 
             GetPlaylist(cmdSongs);
 
-            // This line runs on every reload, so the header handler is attached again each time
-            // and runs once for each attachment.
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvEditPlaylist.Columns.Count == 0) return;
+
+            // This line runs on every reload, so the handler attached by the previous load is
+            // taken off first and the header is drawn once.
+            gvEditPlaylist.CustomDrawColumnHeader -=
+            new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvEditPlaylist_CustomDrawColumnHeader);
             gvEditPlaylist.CustomDrawColumnHeader +=
             new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvEditPlaylist_CustomDrawColumnHeader);
 
@@ -317,6 +322,7 @@ namespace DjJoox
         {
 
             Rectangle r = e.Bounds;
+            e.Graphics.FillRectangle(e.Cache.GetGradientBrush(r, e.Appearance.BackColor, e.Appearance.BackColor2, e.Appearance.GradientMode), r);
             e.Appearance.DrawString(e.Cache, e.DisplayText, r);
             using (Pen p = new Pen(Color.Black, 1))
             {
@@ -327,8 +333,8 @@ namespace DjJoox
                 e.Graphics.DrawRectangle(p, rect);
             }
 
-            // Handled skips the default cell painting, so the text drawn above is the only content
-            // in the cell.
+            // Handled skips the default cell painting, so the background and text drawn above are
+            // the only content in the cell.
             e.Handled = true;
         }
 

@@ -205,6 +205,12 @@ namespace DjJoox
 
             GetUserPlaylist(cmdSongs);
 
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvEditUserPlaylist.Columns.Count == 0) return;
+
+            // Each reload subscribes the header handler once more, so the copy from the previous
+            // load is taken off first.
+            gvEditUserPlaylist.CustomDrawColumnHeader -= gvEditUserPlaylist_CustomDrawColumnHeader;
             gvEditUserPlaylist.CustomDrawColumnHeader += gvEditUserPlaylist_CustomDrawColumnHeader;
 
 
@@ -311,8 +317,9 @@ namespace DjJoox
         private void gvEditUserPlaylist_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
             Rectangle r = e.Bounds;
-            // Text is drawn with the row appearance, then a black border is drawn, and Handled
-            // suppresses the default cell drawing.
+            // The background is filled and the text drawn with the row appearance, then a black
+            // border is drawn, and Handled suppresses the default cell drawing.
+            e.Graphics.FillRectangle(e.Cache.GetGradientBrush(r, e.Appearance.BackColor, e.Appearance.BackColor2, e.Appearance.GradientMode), r);
             e.Appearance.DrawString(e.Cache, e.DisplayText, r);
 
             using (Pen p = new Pen(Color.Black, 1))

@@ -182,6 +182,9 @@ namespace DjJoox
             SqlCommand command = new SqlCommand("Select PlaylistNumber, PlaylistName From PlaylistMaster order by PlaylistName", JukeboxDBConnection);
             GetPlaylistData(command);
 
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvMaintainPlaylists.Columns.Count == 0) return;
+
             #region Datagrid Formatting
 
             gvMaintainPlaylists.CustomDrawColumnHeader += new ColumnHeaderCustomDrawEventHandler(gvMaintainPlaylists_CustomDrawColumnHeader);
@@ -263,12 +266,13 @@ namespace DjJoox
         }
 
         /// <summary>
-        /// Draws the text and a one-pixel black cell border itself, replacing the default cell
-        /// painting.
+        /// Fills the background in the row's colour and draws the text and a one-pixel black cell
+        /// border itself, replacing the default cell painting.
         /// </summary>
         private void gvMaintainPlaylists_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
             Rectangle r = e.Bounds;
+            e.Graphics.FillRectangle(e.Cache.GetGradientBrush(r, e.Appearance.BackColor, e.Appearance.BackColor2, e.Appearance.GradientMode), r);
             e.Appearance.DrawString(e.Cache, e.DisplayText, r);
             using (Pen pen = new Pen(Color.Black, 1))
             {
@@ -315,11 +319,13 @@ namespace DjJoox
         private void btnDeletePlaylist_Click(object sender, EventArgs e)
         {
             intPlaylistRowHandle = gvMaintainPlaylists.FocusedRowHandle;
-            //Can't pass a negative row handle to the datatable.
+            //Can't pass a negative row handle to the datatable. With no data row focused nothing is
+            //deleted: the name of an earlier delete, or "*All", is not sent again.
             if (intPlaylistRowHandle >= 0)
             {
                 strPlaylistSelected = gvMaintainPlaylists.GetRowCellValue(intPlaylistRowHandle, "PlaylistName").ToString().Trim();
             }
+            else return;
 
             spdDeletePlaylist();
             gvMaintainPlaylists.DeleteSelectedRows();
@@ -387,9 +393,8 @@ namespace DjJoox
                     string exportFilePath = saveDialog.FileName;
                     string fileExtenstion = new FileInfo(exportFilePath).Extension;
 
-                    // Matching is case-sensitive. An extension in capitals, or one that is not
-                    // listed, writes no file.
-                    switch (fileExtenstion)
+                    // Matching ignores case. An extension that is not listed writes no file.
+                    switch (fileExtenstion.ToLowerInvariant())
                     {
                         case ".xls":
                             gvMaintainPlaylists.ExportToXls(exportFilePath);

@@ -201,6 +201,9 @@ namespace DjJoox
                                                              "From UserPlaylistMaster " +
                                                              "order by UserName", JukeboxDBConnection);
             GetUserPlaylistData(userPlaylistscommand);
+
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvMaintainUserPlaylists.Columns.Count == 0) return;
  
             //*************************
             // Format Column Headers
@@ -308,6 +311,9 @@ namespace DjJoox
         private void gvMaintainUserPlaylists_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
             System.Drawing.Rectangle r = e.Bounds;
+            // The default painting is skipped below, so the row's background (even, odd, focused
+            // or selected colour) is filled here first.
+            e.Graphics.FillRectangle(e.Cache.GetGradientBrush(r, e.Appearance.BackColor, e.Appearance.BackColor2, e.Appearance.GradientMode), r);
             e.Appearance.DrawString(e.Cache, e.DisplayText, r);
             using (Pen pen = new Pen(Color.Black, 1))
             {
@@ -354,14 +360,15 @@ namespace DjJoox
         private void btnDeleteUserPlaylist_Click(object sender, EventArgs e)
         {
             intUserPlaylistRowHandle = gvMaintainUserPlaylists.FocusedRowHandle;
-            // A negative handle means no data row is focused, such as the auto filter row, so no
-            // name is read.
+            // A negative handle means no data row is focused, such as the auto filter row, so
+            // nothing is deleted: the name of an earlier delete, or "*All", is not sent again.
             if (intUserPlaylistRowHandle >= 0) 
             {
                 // The name is trimmed because the stored procedure parameter is a fixed Char(30),
                 // which pads shorter values and cuts longer ones to 30 characters.
                 strUserPlaylistSelected = gvMaintainUserPlaylists.GetRowCellValue(intUserPlaylistRowHandle, "UserName").ToString().Trim();
             }
+            else return;
             gvMaintainUserPlaylists.DeleteSelectedRows();
             // Writes the rows just removed from the grid back to UserPlaylistMaster through the
             // builder-generated DELETE, before the stored procedure runs for the same playlist.
@@ -454,9 +461,9 @@ namespace DjJoox
  
                 string fileExtenstion = new FileInfo(fileName).Extension;
  
-                // The extension includes its leading dot and is matched case-sensitively; any
+                // The extension includes its leading dot and is matched in lower case; any
                 // extension not listed writes no file.
-                switch (fileExtenstion)
+                switch (fileExtenstion.ToLowerInvariant())
                 {
                     case ".xls":
                         gvMaintainUserPlaylists.ExportToXls(fileName);

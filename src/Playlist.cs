@@ -280,6 +280,9 @@ namespace DjJoox
 
                 GetUserPlaylist(cmdSongs);
 
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvPlaylist.Columns.Count == 0) return;
+
             // This subscribes the handler each time the method runs. The method is only called
             // from Load here, so the header is drawn once per paint.
             gvPlaylist.CustomDrawColumnHeader += gvPlaylist_CustomDrawColumnHeader;
@@ -375,7 +378,8 @@ namespace DjJoox
         }
 
         /// <summary>
-        /// This fully replaces the default cell painting: the text is drawn, then a black border.
+        /// This fully replaces the default cell painting: the background is filled in the row's
+        /// colour, the text is drawn, then a black border.
         /// Width and height are reduced by one because DrawRectangle paints one pixel beyond the
         /// given size. For a 100 by 52 cell, the outline covers exactly 100 by 52 pixels.
         /// </summary>
@@ -383,6 +387,7 @@ namespace DjJoox
         {
             Rectangle r = e.Bounds;
 
+            e.Graphics.FillRectangle(e.Cache.GetGradientBrush(r, e.Appearance.BackColor, e.Appearance.BackColor2, e.Appearance.GradientMode), r);
             e.Appearance.DrawString(e.Cache, e.DisplayText, r);
             using (Pen p = new Pen(Color.Black, 1)) // Black grid lines
             {
@@ -519,8 +524,7 @@ namespace DjJoox
                 CommonAddSongToQueue LP = new CommonAddSongToQueue();
                 LP.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
                 strMessage = LP.strMessage;
-                // This alert uses fixed text rather than the message returned by the queue call.
-                acMessage.Show(this, strSongSelected, "was added to the Queue!!!");
+                acMessage.Show(this, strSongSelected, strMessage);
 
                 if (strCurrentUser != "")
                 {
@@ -657,8 +661,8 @@ namespace DjJoox
         }
 
         /// <summary>
-        /// The export format is chosen from the file extension, compared case-sensitively. A name
-        /// with any other extension, or in different case, writes no file.
+        /// The export format is chosen from the file extension, compared in lower case. A name
+        /// with any other extension writes no file.
         /// </summary>
         private void btnExportGrid_Click(object sender, EventArgs e)
         {
@@ -670,7 +674,7 @@ namespace DjJoox
                     string exportFilePath = saveFileDialog.FileName;
                     string fileExtenstion = new FileInfo(exportFilePath).Extension;
 
-                    switch (fileExtenstion)
+                    switch (fileExtenstion.ToLowerInvariant())
                     {
                         case ".xls":
                             gvPlaylist.ExportToXls(exportFilePath);

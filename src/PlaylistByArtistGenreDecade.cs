@@ -692,18 +692,15 @@ namespace DjJoox
         ////////////////////////////////////////////////////////////////////////////
         private void btnCreatePlaylist_Click(object sender, EventArgs e)
         {
-            // Only an empty box is caught here; a box holding only spaces goes on to the
-            // conversion.
-            if (txtMaximumNumberOfSongsInPlaylist.Text == string.Empty)
+            // convert from string to int; a box that holds no whole number (empty, only spaces,
+            // spaces between digits, or a number too large for an int) gets the error
+            if (!int.TryParse(txtMaximumNumberOfSongsInPlaylist.Text, out intMaximumNumberOfSongs))
             {
                 // Display alert control message
                 acMessage.Show(this, "Error", "Please enter maximum number or songs.");
             }
             else
             {
-                // convert from string to int
-                intMaximumNumberOfSongs = Convert.ToInt32(txtMaximumNumberOfSongsInPlaylist.Text);
-
                 //Update Artist grid
                 daArtists.UpdateCommand = ArtistsCommandBuilder.GetUpdateCommand();
                 // The update command is generated from the select, so each table needs a primary

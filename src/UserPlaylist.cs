@@ -295,6 +295,9 @@ namespace DjJoox
 
             GetUserPlaylist(cmdSongs);
 
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvUserPlaylist.Columns.Count == 0) return;
+
             // APPLY BORDERED COLUMN HEADERS
             //
             gvUserPlaylist.CustomDrawColumnHeader += new ColumnHeaderCustomDrawEventHandler(gvUserPlaylist_CustomDrawColumnHeader);
@@ -402,6 +405,7 @@ namespace DjJoox
         private void gvUserPlaylist_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
             Rectangle r = e.Bounds;
+            e.Graphics.FillRectangle(e.Cache.GetGradientBrush(r, e.Appearance.BackColor, e.Appearance.BackColor2, e.Appearance.GradientMode), r);
             e.Appearance.DrawString(e.Cache, e.DisplayText, r);
 
             using (Pen pen = new Pen(Color.Black, 1f))
@@ -414,8 +418,8 @@ namespace DjJoox
                 rect.Height -= 1;
                 e.Graphics.DrawRectangle(pen, rect);
             }
-            // Handled suppresses the default cell painting, so this handler draws both the text
-            // and the border.
+            // Handled suppresses the default cell painting, so this handler draws the background,
+            // the text and the border.
             e.Handled = true;
         }
 
@@ -562,7 +566,7 @@ namespace DjJoox
 
                 strMessage = clsAddSongToQueue.strMessage;
 
-                acMessage.Show(this, strSongSelected, "was added to the Queue!!!");
+                acMessage.Show(this, strSongSelected, strMessage);
                 if (strCurrentUser != "")
                 {
                     CommonAddSongToUserPlaylist clsAddSongToUserPlaylist = new CommonAddSongToUserPlaylist();
@@ -699,10 +703,10 @@ namespace DjJoox
                 string file = theDialog.FileName;
                 string fileExtenstion = new FileInfo(file).Extension;
 
-                // FileInfo.Extension includes the leading dot and the switch is case-sensitive. A
-                // name ending in ".XLS" or any unlisted extension matches no case, and nothing is
-                // written.
-                switch (fileExtenstion)
+                // FileInfo.Extension includes the leading dot and is matched in lower case, so
+                // ".XLS" writes an xls file. Any unlisted extension matches no case, and nothing
+                // is written.
+                switch (fileExtenstion.ToLowerInvariant())
                 {
                     case ".xls":
                         gvUserPlaylist.ExportToXls(file);

@@ -70,6 +70,18 @@ namespace DjJoox.Tests
             return e.Handled;
         }
 
+        // Opens a form whose query fails: the error box is all that shows, and Load throws nothing (Mono only prints that).
+        static T OpenAfterError<T>(T form) where T : Form
+        {
+            var thrown = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += caught;
+            try { Assert.Equal(new[] { " / Error has occurred." }, Ui.Answering(DialogResult.OK, () => Ui.Open(form))); }
+            finally { Application.ThreadException -= caught; }
+            Assert.Empty(thrown);
+            return form;
+        }
+
         static void ClickView(BaseView view)
         {
             typeof(BaseView).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
@@ -117,6 +129,14 @@ namespace DjJoox.Tests
             Assert.Equal(" / ", Ui.Alert(empty));
             empty.Close();
             Assert.Equal(2, Db.Count("Queue"));
+
+            // The query fails: the error is shown and the form opens empty.
+            Db.WithoutTable("Playlist", () =>
+            {
+                var failed = OpenAfterError(new Playlist("Party"));
+                Assert.Equal(0, Grid(failed, "gvPlaylist").DataRowCount);
+                failed.Close();
+            });
         }
 
         [Fact]
@@ -337,7 +357,7 @@ namespace DjJoox.Tests
             Ui.Click(options, "btnNewPlaylist");
             Assert.Equal("Error / Playlist Party already exists.", Ui.Alert(options));
 
-            string empty = null, letter = null, done = null, ticksAfterLoad = null;
+            string empty = null, spaces = null, letter = null, done = null, ticksAfterLoad = null;
             bool rejectsLetter = false, rejectsDigit = true;
             Ui.WhenShown<PlaylistByArtistGenreDecade>(p =>
             {
@@ -345,6 +365,8 @@ namespace DjJoox.Tests
                 TextBox max = Ui.Find<TextBox>(p, "txtMaximumNumberOfSongsInPlaylist");
                 Ui.Click(p, "btnCreatePlaylist");
                 empty = Ui.Alert(p);
+                // Spaces (the key filter lets them in) or a number past the largest int: the same error, no crash.
+                spaces = string.Join(",", new[] { " ", "1 0", "99999999999" }.Select(t => { max.Text = t; Ui.Click(p, "btnCreatePlaylist"); return Ui.Alert(p); }));
                 rejectsLetter = Rejects(max, 'x');
                 letter = Ui.Alert(p);
                 rejectsDigit = Rejects(max, '2');
@@ -359,6 +381,7 @@ namespace DjJoox.Tests
             options.Close();
             Assert.Equal("False,False", ticksAfterLoad);
             Assert.Equal("Error / Please enter maximum number or songs.", empty);
+            Assert.Equal(string.Join(",", Enumerable.Repeat(empty, 3)), spaces);
             Assert.True(rejectsLetter);
             Assert.Equal("Error / Please enter numbers only.", letter);
             Assert.False(rejectsDigit);
@@ -384,8 +407,21 @@ namespace DjJoox.Tests
             Assert.Equal("Angel,Africa", Db.Scalar("select group_concat(DSong order by DUniqueID) from Playlist"));
             Ui.Click(f, "btnDeleteAll");
             Assert.Equal("Success / Playlists have been deleted.", Ui.Alert(f));
-            f.Close();
             Assert.Equal(0, Db.Count("PlaylistMaster") + Db.Count("Playlist"));
+
+            // A playlist made since, then Remove playlist with no data row left to focus: nothing is deleted.
+            Fill("Playlist", "Jazz", "Take Five");
+            Ui.Click(f, "btnDeletePlaylist");
+            f.Close();
+            Assert.Equal(2, Db.Count("PlaylistMaster") + Db.Count("Playlist"));
+
+            // The query fails: the error is shown and the form opens empty.
+            Db.WithoutTable("PlaylistMaster", () =>
+            {
+                var failed = OpenAfterError(new MaintainPlaylists());
+                Assert.Equal(0, Grid(failed, "gvMaintainPlaylists").DataRowCount);
+                failed.Close();
+            });
         }
 
         [Fact]
@@ -402,8 +438,21 @@ namespace DjJoox.Tests
             Assert.Equal("Angel,Africa", Db.Scalar("select group_concat(DSong order by DUniqueID) from UserPlaylist"));
             Ui.Click(f, "btnDeleteAll");
             Assert.Equal("Success / User playlists have been deleted.", Ui.Alert(f));
-            f.Close();
             Assert.Equal(0, Db.Count("UserPlaylistMaster") + Db.Count("UserPlaylist"));
+
+            // A user playlist made since, then Delete with no data row left to focus: nothing is deleted.
+            Fill("UserPlaylist", "bob", "Take Five");
+            Ui.Click(f, "btnDeleteUserPlaylist");
+            f.Close();
+            Assert.Equal(2, Db.Count("UserPlaylistMaster") + Db.Count("UserPlaylist"));
+
+            // The query fails: the error is shown and the form opens empty.
+            Db.WithoutTable("UserPlaylistMaster", () =>
+            {
+                var failed = OpenAfterError(new MaintainUserPlaylists());
+                Assert.Equal(0, Grid(failed, "gvMaintainUserPlaylists").DataRowCount);
+                failed.Close();
+            });
         }
 
         [Fact]
