@@ -3390,8 +3390,9 @@ namespace DjJoox
             public void spdAddSongToSongHistory(int SongToPlay)
             {
                 // dt is fixed when the form is created, so every history row uses that date. The
-                // yyyy/MM/dd format fits the 10-character parameter.
-                currentDate = dt.ToString("yyyy/MM/dd");
+                // yyyy/MM/dd format fits the 10-character parameter; the invariant culture keeps
+                // its "/" and Gregorian year on every machine.
+                currentDate = dt.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                 SqlConnection cn = null;
                 try
                 {

@@ -136,11 +136,11 @@ namespace DjJoox
             // This clears the old table, but GetSongsData then binds a new one, so nothing from
             // the previous load carries over.
             this.dtSongs.Clear();
-            // The yyyy/MM/dd text is sent as the stored procedure's date parameters. The custom
-            // "/" is replaced by the current culture's date separator, so the text can differ
-            // between machines.
-            strFromDate = this.dtpFromDate.Value.ToString("yyyy/MM/dd");
-            strToDate = this.dtpToDate.Value.ToString("yyyy/MM/dd");
+            // The yyyy/MM/dd text is sent as the stored procedure's date parameters. The invariant
+            // culture keeps the "/" separator and the Gregorian calendar on every machine, as the
+            // SongHistory table keeps its dates.
+            strFromDate = this.dtpFromDate.Value.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            strToDate = this.dtpToDate.Value.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
             this.gcSongs.DataSource = this.bsSongs;
             // A new connection and command are made on every load. The adapter opens and closes
             // the connection itself during Fill.
@@ -150,6 +150,7 @@ namespace DjJoox
             cmdGetSongHistory.Parameters.AddWithValue("@FromDate", strFromDate);
             cmdGetSongHistory.Parameters.AddWithValue("@ToDate", strToDate);
             this.GetSongsData(cmdGetSongHistory);
+            this.gvSongs.CustomDrawColumnHeader -= new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvSongs_CustomDrawColumnHeader);
             this.gvSongs.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvSongs_CustomDrawColumnHeader);
 
              foreach (DevExpress.XtraGrid.Columns.GridColumn c in this.gvSongs.Columns)
@@ -330,9 +331,8 @@ namespace DjJoox
                 if (saveFileDialog.ShowDialog() != DialogResult.Cancel)
                 {
                     string exportFilePath = saveFileDialog.FileName;
-                    // Extension keeps the case the user typed, so ".XLS" falls to the default
-                    // branch and nothing is written.
-                    string fileExtenstion = new System.IO.FileInfo(exportFilePath).Extension;
+                    // The extension is matched in lower case, so ".XLS" is written as ".xls" is.
+                    string fileExtenstion = new System.IO.FileInfo(exportFilePath).Extension.ToLowerInvariant();
 
                     switch (fileExtenstion)
                     {

@@ -346,9 +346,9 @@ namespace DjJoox
 
             // Dates are sent as "yyyy/MM/dd" strings, for example 2024/03/05, rather than DateTime
             // values, so the stored procedure gets text and converts it itself. The time of day is
-            // dropped on both ends.
-            strFromDate = dtpFromDate.Value.ToString("yyyy/MM/dd");
-            strToDate = dtpToDate.Value.ToString("yyyy/MM/dd");
+            // dropped on both ends, and the invariant culture keeps the "/" and the Gregorian year.
+            strFromDate = dtpFromDate.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+            strToDate = dtpToDate.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
 
             this.gcSongs.DataSource = bsSongs;
 
@@ -362,8 +362,9 @@ namespace DjJoox
                 SongsCommand.Parameters.AddWithValue("@ToDate", strToDate);
                 GetSongsData(this.SongsCommand);
 
-                // This handler is attached again on every call, so each refresh adds one more
-                // subscription and the header is custom drawn once per subscription.
+                // The handler is detached first, so a refresh leaves one subscription and the
+                // header is custom drawn once.
+                gvSongs.CustomDrawColumnHeader -= new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvSongs_CustomDrawColumnHeader);
                 gvSongs.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvSongs_CustomDrawColumnHeader);
 
                 foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvSongs.Columns)
@@ -374,6 +375,9 @@ namespace DjJoox
                     col.AppearanceCell.BorderColor = System.Drawing.Color.Black;
                 }
             }
+
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvSongs.Columns.Count == 0) return;
 
             // These settings undo the focus highlighting that GridSettings turned on, so no row
             // looks selected after a load until the grid is clicked; gvSongs_Click switches it
@@ -507,6 +511,7 @@ namespace DjJoox
             LogIn LogIn = new LogIn();
             LogIn.StartPosition = FormStartPosition.CenterParent;
             LogIn.ShowDialog(this);
+            LogIn.Dispose();
             spdGetCurrentUser();
         }
 
@@ -651,6 +656,7 @@ namespace DjJoox
                 TypeOfComment TypeOfComment = new TypeOfComment(stringMultipleGuid, intGuidSequence, this.strPlaylistName);
                 TypeOfComment.StartPosition = FormStartPosition.CenterParent;
                 TypeOfComment.ShowDialog();
+                TypeOfComment.Dispose();
                 stringGuid = stringMultipleGuid;
 
                 if (this.strPlaylistName == string.Empty)
@@ -659,7 +665,7 @@ namespace DjJoox
                     CommonAddSongToQueue CommonAddSongToQueue = new CommonAddSongToQueue();
                     CommonAddSongToQueue.spdAddSongToQueue(intSongUniqueIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
                     strMessage = CommonAddSongToQueue.strMessage;
-                    acMessage.Show(this, strSongSelected, "was added to the Queue!!!");
+                    acMessage.Show(this, strSongSelected, strMessage);
 
                     //--add song to user's play list--
                     if (this.strCurrentUser != "")
@@ -753,10 +759,9 @@ namespace DjJoox
                 if (sfd.ShowDialog() != DialogResult.Cancel)
                 {
                     string exportFilePath = sfd.FileName;
-                    // The extension is matched exactly and is case-sensitive, so a file named
-                    // ".XLS", or any extension not listed, falls through to default and nothing is
-                    // written.
-                    string fileExtenstion = new FileInfo(exportFilePath).Extension;
+                    // The extension is matched in lower case, so ".XLS" is written as ".xls" is; any
+                    // extension not listed falls through to default and nothing is written.
+                    string fileExtenstion = new FileInfo(exportFilePath).Extension.ToLowerInvariant();
 
                     switch (fileExtenstion)
                     {

@@ -224,6 +224,8 @@ namespace DjJoox
                     column.AppearanceCell.BorderColor = System.Drawing.Color.Black;
                 }
             }
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvSearchSongs.Columns.Count == 0) return;
             // GridSettings turned focus appearance on, and it is now turned off so no row looks
             // picked when the screen opens; gvSearchSongs_Click turns it back on at the first
             // click.
@@ -329,6 +331,7 @@ namespace DjJoox
             LogIn objLogIn = new LogIn();
             objLogIn.StartPosition = FormStartPosition.CenterParent;
             objLogIn.ShowDialog(this);
+            objLogIn.Dispose();
             // The logged-in user is read back from the database after the dialog closes, whether
             // or not the login succeeded.
             spdGetCurrentUser();
@@ -470,11 +473,12 @@ namespace DjJoox
                 // Shown modally, so the song is queued only after the comment dialog has closed,
                 // including when it is cancelled.
                 objTypeOfComment.ShowDialog();
+                objTypeOfComment.Dispose();
                 stringGuid = stringMultipleGuid;
                 CommonAddSongToQueue objCommonAddSongToQueue = new CommonAddSongToQueue();
                 objCommonAddSongToQueue.spdAddSongToQueue(intSongUniqueIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
                 strMessage = objCommonAddSongToQueue.strMessage;
-                acMessage.Show(this, strSongSelected, "was added to the Queue!!!");
+                acMessage.Show(this, strSongSelected, strMessage);
                 if (strCurrentUser != "")
                 {
                     CommonAddSongToUserPlaylist objCommonAddSongToUserPlaylist = new CommonAddSongToUserPlaylist();

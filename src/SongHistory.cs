@@ -300,10 +300,10 @@ namespace DjJoox
             // This empties the table still bound to the grid, so the old rows vanish even if the
             // new query fails.
             dtSongs.Clear();
-            // In a custom format string "/" is the current culture's date separator. The procedure
-            // receives strings such as "2024/03/05" only where that separator is "/".
-            strFromDate = dtpFromDate.Value.ToString("yyyy/MM/dd");
-            strToDate = dtpToDate.Value.ToString("yyyy/MM/dd");
+            // The invariant culture keeps the "/" separator and the Gregorian calendar, so the
+            // procedure receives strings such as "2024/03/05", as the SongHistory table keeps them.
+            strFromDate = dtpFromDate.Value.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            strToDate = dtpToDate.Value.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
             // Set grid data source
             gcSongs.DataSource = bsSongs;
@@ -325,6 +325,7 @@ namespace DjJoox
                 GetSongsData(cmdGetSongHistory);
                 // Special column headers
 
+                gvSongs.CustomDrawColumnHeader -= new ColumnHeaderCustomDrawEventHandler(gvSongs_CustomDrawColumnHeader);
                 gvSongs.CustomDrawColumnHeader += new ColumnHeaderCustomDrawEventHandler(gvSongs_CustomDrawColumnHeader);
                 // Headers are painted from these colours by gvSongs_CustomDrawColumnHeader, which
                 // reads AppearanceHeader.BackColor.
@@ -337,6 +338,9 @@ namespace DjJoox
                 }
 
             }
+
+            // Nothing was ever loaded (the error has been shown): there are no columns to set up.
+            if (this.gvSongs.Columns.Count == 0) return;
 
             // Grid settings 
             gvSongs.OptionsView.ShowIndicator = false;
@@ -463,6 +467,7 @@ namespace DjJoox
             LogIn LogIn = new LogIn();
             LogIn.StartPosition = FormStartPosition.CenterParent;
             LogIn.ShowDialog(this);
+            LogIn.Dispose();
             spdGetCurrentUser();
         } // btnLogIn_Click
 
@@ -606,6 +611,7 @@ namespace DjJoox
                 // This is modal, so the song is added only after the dialog closes, whether or not
                 // a comment was entered.
                 TypeOfComment.ShowDialog();
+                TypeOfComment.Dispose();
                 stringGuid = stringMultipleGuid;
 
                 // If the playlist name variable is empty, then add to queue

@@ -266,6 +266,7 @@ namespace DjJoox
             JukeboxDBConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
             cmdUsers = new SqlCommand("select UserName, Password, CurrentlyLoggedIn from Users order by UserName Asc", JukeboxDBConnection);
             GetUsers(cmdUsers);
+            gvUsers.CustomDrawColumnHeader -= new ColumnHeaderCustomDrawEventHandler(gvUsers_CustomDrawColumnHeader);
             gvUsers.CustomDrawColumnHeader += new ColumnHeaderCustomDrawEventHandler(gvUsers_CustomDrawColumnHeader);
 
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in this.gvUsers.Columns)
@@ -369,6 +370,8 @@ namespace DjJoox
         private void btnDeleteUser_Click(object sender, EventArgs e)
         {
             intUserRowHandle = this.gvUsers.FocusedRowHandle;
+            // No user row focused: no one is named, rather than the user (or "*All") of an earlier delete.
+            strUserSelected = "";
             if (intUserRowHandle >= 0)
             {
                 strUserSelected = this.gvUsers.GetRowCellValue(intUserRowHandle, "UserName").ToString().Trim();
@@ -419,6 +422,7 @@ namespace DjJoox
             Register.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Register.ShowDialog(this);
             strUserAddedSuccessfully = Register.strUserAddedSuccessfully;
+            Register.Dispose();
             if (strUserAddedSuccessfully == "Y")
             {
                 PopulateUsersGrid();
@@ -441,7 +445,7 @@ namespace DjJoox
                 {
                     string exportFilePath = dialog.FileName;
                     FileInfo fileInfo = new FileInfo(exportFilePath);
-                    switch (fileInfo.Extension)
+                    switch (fileInfo.Extension.ToLowerInvariant())
                     {
                         case ".xls":
                             this.gvUsers.ExportToXls(exportFilePath);

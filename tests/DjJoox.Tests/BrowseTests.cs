@@ -194,6 +194,14 @@ namespace DjJoox.Tests
                 Ui.Click(f, "btnRefreshHistory");
                 Assert.Equal("3", Ui.Find<Label>(f, "lblNumberOfSongsSelected").Text);
             });
+
+            // The query fails: the error is shown and the form opens empty; Refresh then lists the songs.
+            SongHistory failed = null;
+            Db.WithoutTable("SongHistory", () =>
+                Assert.Equal(new[] { " / Error has occurred." }, Ui.Answering(DialogResult.OK, () => failed = Ui.Open(new SongHistory("")))));
+            Ui.Click(failed, "btnRefreshHistory");
+            Assert.Equal("2", Ui.Find<Label>(failed, "lblNumberOfSongsSelected").Text);
+            failed.Close();
         }
 
         [Fact]
@@ -245,6 +253,17 @@ namespace DjJoox.Tests
             Ui.Click(options, "btnMaintainSongHistory");
             options.Close();
             check();
+
+            // On a German machine (dots between the parts of a date) the range still lists today's song.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var g = Ui.Open(new MaintainSongHistory());
+                Assert.Equal("Apple", View(g, "gvSongs").GetRowCellValue(0, "Song"));
+                g.Close();
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]

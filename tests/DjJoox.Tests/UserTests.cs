@@ -103,6 +103,12 @@ namespace DjJoox.Tests
             Ui.Click(f, "btnDeleteAll");
             Assert.Equal(0, Db.Count("Users") + Db.Count("UserPlaylistMaster") + Db.Count("UserPlaylist"));
             Assert.Equal(0, gv.DataRowCount);
+
+            // A guest registers meanwhile; Delete user with no user row focused (the filter row) deletes no one.
+            AddUser("dan", "pw4");
+            gv.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
+            Ui.Click(f, "btnDeleteUser");
+            Assert.Equal(1, Db.Count("Users", "UserName = 'dan'"));
             f.Close();
         }
 
