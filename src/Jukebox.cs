@@ -3390,8 +3390,8 @@ namespace DjJoox
             public void spdAddSongToSongHistory(int SongToPlay)
             {
                 // The date the song is played on. The yyyy/MM/dd format fits the 10-character
-                // parameter.
-                currentDate = DateTime.Now.ToString("yyyy/MM/dd");
+                // parameter; the invariant culture keeps its "/" and Gregorian year on every machine.
+                currentDate = DateTime.Now.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                 SqlConnection cn = null;
                 try
                 {
