@@ -296,7 +296,7 @@ namespace DjJoox
                     var exportFilePath = saveFile.FileName;
                     // Extension includes the leading dot, in lower case whatever was typed in the
                     // dialog. A name like "x.htm" matches no case, and nothing is written.
-                    string fileExtenstion = new FileInfo(exportFilePath).Extension.ToLower();
+                    string fileExtenstion = new FileInfo(exportFilePath).Extension.ToLowerInvariant();
 
                     switch (fileExtenstion)
                     {

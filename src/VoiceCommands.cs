@@ -240,7 +240,7 @@ namespace DjJoox
                 string fileName = fileDialog.FileName;
                 // FileInfo.Extension includes the leading dot; it is lowered, so ".XLS" matches
                 // ".xls" below whatever case the user typed.
-                string fileExtenstion = new FileInfo(fileName).Extension.ToLower();
+                string fileExtenstion = new FileInfo(fileName).Extension.ToLowerInvariant();
 
                 // An extension not listed here, for example from a typed name with no matching
                 // filter, falls through and no file is written without any message.
