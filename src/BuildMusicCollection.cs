@@ -114,11 +114,9 @@ namespace DjJoox
         public int NumberOfFrames;
         public string Formattedtime = " ";
         public byte[] PictureByteArray;
-        public byte[] PictureByteArray1;
-        public byte[] PictureByteArray3;
         public byte[] PictureByteArraySmall;
         public byte[] PictureByteArrayLarge;
-        public byte[] PictureByteArray2;
+        public byte[] PictureFrameByteArray;
         public byte[] VBRByteArray;
         public bool HasEmbeddedPicture;
         public bool FoundPictureInFolder;
@@ -1160,11 +1158,11 @@ namespace DjJoox
                 {
                     if (strLyricFrame.Contains("APIC"))
                     {
-                        PictureByteArray2 = this.en1252.GetBytes(strLyricFrame.Substring(strLyricFrame.IndexOf("APIC")));
+                        PictureFrameByteArray = this.en1252.GetBytes(strLyricFrame.Substring(strLyricFrame.IndexOf("APIC")));
                         // The bytes are matched as a hex string, two hex chars per byte. An index
                         // in this string is therefore always even when it starts on a byte
                         // boundary, so a match at an odd index is passed over.
-                        string strPictureHex = BitConverter.ToString(PictureByteArray2).Replace("-", "");
+                        string strPictureHex = BitConverter.ToString(PictureFrameByteArray).Replace("-", "");
                         int intPictureStart = strPictureHex.IndexOf("FFD8FFE0");
                         while (intPictureStart % 2 == 1) intPictureStart = strPictureHex.IndexOf("FFD8FFE0", intPictureStart + 1);
 
@@ -1189,7 +1187,7 @@ namespace DjJoox
                             }
 
                             // The large and small thumbnails are made from the same decoded bytes.
-                            // Both fill fields, PictureByteArray1 and PictureByteArray3, which the
+                            // Both fill fields, AlbumCoverByteArray and AlbumCoverByteArraySmall, which the
                             // insert and update methods read.
                             CreateLargerImage(PictureByteArray);
                             CreateSmallerImage(PictureByteArray);
@@ -1574,7 +1572,7 @@ namespace DjJoox
 
         /// <summary>
         /// Makes the 300-pixel cover from embedded JPEG bytes and stores the JPEG bytes in
-        /// PictureByteArray1.
+        /// AlbumCoverByteArray.
         /// </summary>
         private void CreateLargerImage(byte[] PictureByteArray)
         {
@@ -1612,15 +1610,15 @@ namespace DjJoox
             smallimg.Dispose();
 
             //Create the byte array
-            PictureByteArray1 = new byte[m.Length];
+            AlbumCoverByteArray = new byte[m.Length];
             m.Position = 0;
-            m.Read(PictureByteArray1, 0, PictureByteArray1.Length);
+            m.Read(AlbumCoverByteArray, 0, AlbumCoverByteArray.Length);
             m.Close();
         }
 
         /// <summary>
         /// Makes the 130-pixel cover from embedded JPEG bytes and stores the JPEG bytes in
-        /// PictureByteArray3.
+        /// AlbumCoverByteArraySmall.
         /// </summary>
         private void CreateSmallerImage(byte[] PictureByteArray)
         {
@@ -1658,9 +1656,9 @@ namespace DjJoox
             smallimg.Dispose();
 
             //Create the byte array
-            PictureByteArray3 = new byte[m.Length];
+            AlbumCoverByteArraySmall = new byte[m.Length];
             m.Position = 0;
-            m.Read(PictureByteArray3, 0, PictureByteArray3.Length);
+            m.Read(AlbumCoverByteArraySmall, 0, AlbumCoverByteArraySmall.Length);
             m.Close();
         }
 
@@ -2160,10 +2158,10 @@ namespace DjJoox
                 {
                     // The VarBinary size is taken from the array length so that the whole array is
                     // sent.
-                    SqlParameter pAlbumCover = new SqlParameter("@AlbumCover", SqlDbType.VarBinary, PictureByteArray1.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, PictureByteArray1);
+                    SqlParameter pAlbumCover = new SqlParameter("@AlbumCover", SqlDbType.VarBinary, AlbumCoverByteArray.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, AlbumCoverByteArray);
                     myCommand.Parameters.Add(pAlbumCover);
 
-                    SqlParameter pAlbumCoverSmall = new SqlParameter("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, PictureByteArray3);
+                    SqlParameter pAlbumCoverSmall = new SqlParameter("@AlbumCoverSmall", SqlDbType.VarBinary, AlbumCoverByteArraySmall.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, AlbumCoverByteArraySmall);
                     myCommand.Parameters.Add(pAlbumCoverSmall);
                 }
                 //AlbumCover (Not found in folder)
@@ -2275,10 +2273,10 @@ namespace DjJoox
 
                 if (HasEmbeddedPicture == true || this.FoundPictureInFolder == true)
                 {
-                    SqlParameter pAlbumCover = new SqlParameter("@AlbumCover", SqlDbType.VarBinary, PictureByteArray1.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, PictureByteArray1);
+                    SqlParameter pAlbumCover = new SqlParameter("@AlbumCover", SqlDbType.VarBinary, AlbumCoverByteArray.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, AlbumCoverByteArray);
                     myCommand.Parameters.Add(pAlbumCover);
 
-                    SqlParameter pAlbumCoverSmall = new SqlParameter("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, PictureByteArray3);
+                    SqlParameter pAlbumCoverSmall = new SqlParameter("@AlbumCoverSmall", SqlDbType.VarBinary, AlbumCoverByteArraySmall.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, AlbumCoverByteArraySmall);
                     myCommand.Parameters.Add(pAlbumCoverSmall);
                 }
                 else
@@ -2309,7 +2307,7 @@ namespace DjJoox
 
         /// <summary>
         /// Replaces the cover of the album with this artist and title, using the most recent
-        /// PictureByteArray1/3.
+        /// AlbumCoverByteArray and AlbumCoverByteArraySmall.
         /// </summary>
         private void UpdateAlbumTable()
         {
@@ -2325,10 +2323,10 @@ namespace DjJoox
                 myCommand.Parameters.Add("@AlbumTitle", SqlDbType.Char);
                 myCommand.Parameters["@AlbumTitle"].Value = AlbumToUse;
 
-                SqlParameter pAlbumCover = new SqlParameter("@AlbumCover", SqlDbType.VarBinary, PictureByteArray1.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, PictureByteArray1);
+                SqlParameter pAlbumCover = new SqlParameter("@AlbumCover", SqlDbType.VarBinary, AlbumCoverByteArray.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, AlbumCoverByteArray);
                 myCommand.Parameters.Add(pAlbumCover);
 
-                SqlParameter pAlbumCoverSmall = new SqlParameter("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, PictureByteArray3);
+                SqlParameter pAlbumCoverSmall = new SqlParameter("@AlbumCoverSmall", SqlDbType.VarBinary, AlbumCoverByteArraySmall.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, AlbumCoverByteArraySmall);
                 myCommand.Parameters.Add(pAlbumCoverSmall);
 
                 myConnection.Open();
@@ -2359,10 +2357,10 @@ namespace DjJoox
                 myCommand.Parameters.Add("@AlbumTitle", SqlDbType.Char);
                 myCommand.Parameters["@AlbumTitle"].Value = AlbumToUse;
 
-                SqlParameter pAlbumCover = new SqlParameter("@AlbumCover", SqlDbType.VarBinary, PictureByteArray1.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, PictureByteArray1);
+                SqlParameter pAlbumCover = new SqlParameter("@AlbumCover", SqlDbType.VarBinary, AlbumCoverByteArray.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, AlbumCoverByteArray);
                 myCommand.Parameters.Add(pAlbumCover);
 
-                SqlParameter pAlbumCoverSmall = new SqlParameter("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, PictureByteArray3);
+                SqlParameter pAlbumCoverSmall = new SqlParameter("@AlbumCoverSmall", SqlDbType.VarBinary, AlbumCoverByteArraySmall.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, AlbumCoverByteArraySmall);
                 myCommand.Parameters.Add(pAlbumCoverSmall);
 
                 myConnection.Open();
@@ -2454,9 +2452,9 @@ namespace DjJoox
             {
                 PictureFilename = fileInfo2.FullName;
                 CreateAlbumCover createAlbumCoverLarge = new CreateAlbumCover(PictureFilename, widthLarge, heightLarge);
-                PictureByteArray1 = createAlbumCoverLarge.PictureByteArray;
+                AlbumCoverByteArray = createAlbumCoverLarge.PictureByteArray;
                 CreateAlbumCover createAlbumCoverSmall = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
-                PictureByteArray3 = createAlbumCoverSmall.PictureByteArray;
+                AlbumCoverByteArraySmall = createAlbumCoverSmall.PictureByteArray;
                 // The loop runs once per file, so FoundPictureInFolder is set only when at least
                 // one .jpg exists.
                 if (PictureFilename != null)
