@@ -138,8 +138,8 @@ namespace DjJoox
         public System.Collections.Hashtable MPEGBitRateV25LIII = new System.Collections.Hashtable();
         public ulong newTagSize;
         public byte[] FrameByteArray;
-        public byte[] FrameByteArray2;
-        public string strFrameData2;
+        public byte[] FrameDataByteArray;
+        public string strFrameDataCut;
         public string strFrameData;
         string strPath = "";
         string strPathToComments = "";
@@ -190,7 +190,7 @@ namespace DjJoox
         public DateTime CurrentDateTime;
         string strSongMp3TagModified;
         string strModifiedSong;
-        string strLyrics = "";
+        string strLyricsFrame = "";
         public string savePlayCountHistory;
 
         DirectoryInfo diAlbum;
@@ -801,7 +801,7 @@ namespace DjJoox
             VariableBitRate2 = 0;
             MajorVersion = 0;
             MinorVersion = 0;
-            strLyrics = "";
+            strLyricsFrame = "";
             strCreationDate = "";
             strLastAccessedDate = "";
             strModifiedDate = "";
@@ -958,13 +958,13 @@ namespace DjJoox
             //A tag size past the end of the file leaves nothing to search
             if (VBRFlag == false && RestOfTagLength > 0)
             {
-                byte[] chrFrameData2 = new byte[RestOfTagLength];
+                byte[] chrRestOfFile = new byte[RestOfTagLength];
                 byte[] VBRBytes = new byte[12];
 
                 // This reads from the current stream position, which is right after the
                 // buffered tag bytes.
-                fstr.Read(chrFrameData2, 0, RestOfTagLength);
-                byte[] VBRBuffer = this.en1252.GetBytes(this.en1252.GetString(chrFrameData2));
+                fstr.Read(chrRestOfFile, 0, RestOfTagLength);
+                byte[] VBRBuffer = this.en1252.GetBytes(this.en1252.GetString(chrRestOfFile));
                 string VBRdataString = (this.en1252.GetString(VBRBuffer));
                 // The ASCII marker "Xing" starts a VBR info block. The 32-bit frame count sits
                 // 8 bytes after the marker, so 12 bytes are copied.
@@ -984,12 +984,12 @@ namespace DjJoox
             // BuildSongTable; V1 only fills gaps.
             if (!HaveAllID3V1Fields())
             {
-                byte[] chrBuffer2 = new byte[128];
+                byte[] chrID3V1Buffer = new byte[128];
                 //Move to where we expect the id3v1 tag to be
                 brStream.BaseStream.Seek(-128, SeekOrigin.End);
                 //Read our version one tag
-                brStream.Read(chrBuffer2, 0, 128);
-                byte[] Id3V1buffer1252 = this.en1252.GetBytes(this.en1252.GetString(chrBuffer2));
+                brStream.Read(chrID3V1Buffer, 0, 128);
+                byte[] Id3V1buffer1252 = this.en1252.GetBytes(this.en1252.GetString(chrID3V1Buffer));
                 ReadID3V1(Id3V1buffer1252);
             }
 
@@ -1086,33 +1086,33 @@ namespace DjJoox
             string[] strFrames = Regex.Split(ID3V2Frames, strPattern);
 
             //Parse strings and save identified data
-            foreach (string strLyricFrame in strFrames)
+            foreach (string strFrame in strFrames)
             {
-                if (strLyricFrame.Contains("TIT2"))
+                if (strFrame.Contains("TIT2"))
                 {
-                    TitleV2 = CleanUpFrame(strLyricFrame);
+                    TitleV2 = CleanUpFrame(strFrame);
                 }
-                if (strLyricFrame.Contains("TPE1"))
+                if (strFrame.Contains("TPE1"))
                 {
-                    ArtistV2 = CleanUpFrame(strLyricFrame);
+                    ArtistV2 = CleanUpFrame(strFrame);
                 }
-                if (strLyricFrame.Contains("TALB"))
+                if (strFrame.Contains("TALB"))
                 {
-                    AlbumV2 = CleanUpFrame(strLyricFrame);
+                    AlbumV2 = CleanUpFrame(strFrame);
                 }
-                if (strLyricFrame.Contains("TYER"))
+                if (strFrame.Contains("TYER"))
                 {
-                    YearV2 = CleanUpFrame(strLyricFrame);
+                    YearV2 = CleanUpFrame(strFrame);
                     //Strip out non-numeric chars
                     YearV2 = System.Text.RegularExpressions.Regex.Replace(YearV2, @"\D", string.Empty);
                 }
-                if (strLyricFrame.Contains("TCON"))
+                if (strFrame.Contains("TCON"))
                 {
-                    GenreV2 = CleanUpFrame(strLyricFrame);
+                    GenreV2 = CleanUpFrame(strFrame);
                 }
-                if (strLyricFrame.Contains("TRCK"))
+                if (strFrame.Contains("TRCK"))
                 {
-                    strTrackV2 = CleanUpFrame(strLyricFrame);
+                    strTrackV2 = CleanUpFrame(strFrame);
 
                     // Values like "3/12" fail the all-digits test and give track 0, which
                     // BuildSongTable treats as "no track" and then tries ID3v1.
@@ -1126,18 +1126,18 @@ namespace DjJoox
                     }
 
                 }
-                if (strLyricFrame.Contains("USLT"))
+                if (strFrame.Contains("USLT"))
                 {
                     //Tell CleanUp that this is a lyrics frame so that it does NOT remove
                     //all non-ascii characters, so lyrics will display in non-english languages
-                    strLyrics = "Y";
-                    LyricsV2 = CleanUpFrame(strLyricFrame);
-                    strLyrics = "";
+                    strLyricsFrame = "Y";
+                    LyricsV2 = CleanUpFrame(strFrame);
+                    strLyricsFrame = "";
                 }
 
-                if (strLyricFrame.Contains("TLEN"))
+                if (strFrame.Contains("TLEN"))
                 {
-                    strLengthV2 = CleanUpFrame(strLyricFrame);
+                    strLengthV2 = CleanUpFrame(strFrame);
 
                     if (System.Text.RegularExpressions.Regex.IsMatch(strLengthV2, @"^\d+$"))
                     {
@@ -1156,9 +1156,9 @@ namespace DjJoox
                 //Parse the picture only if no embedded picture has been found yet
                 if (!HasEmbeddedPicture)
                 {
-                    if (strLyricFrame.Contains("APIC"))
+                    if (strFrame.Contains("APIC"))
                     {
-                        PictureFrameByteArray = this.en1252.GetBytes(strLyricFrame.Substring(strLyricFrame.IndexOf("APIC")));
+                        PictureFrameByteArray = this.en1252.GetBytes(strFrame.Substring(strFrame.IndexOf("APIC")));
                         // The bytes are matched as a hex string, two hex chars per byte. An index
                         // in this string is therefore always even when it starts on a byte
                         // boundary, so a match at an odd index is passed over.
@@ -1173,17 +1173,17 @@ namespace DjJoox
                         {
                             // Everything from the marker to the end of this frame piece is taken
                             // as the image. Trailing bytes after the JPEG end marker are included.
-                            string strPictureHex2 = strPictureHex.Substring(intPictureStart);
+                            string strJpegHex = strPictureHex.Substring(intPictureStart);
 
-                            int strPictureMax = strPictureHex2.Length;
+                            int intJpegHexLength = strJpegHex.Length;
 
                             // Two hex chars per byte, e.g. 20,000 hex chars give a 10,000-byte
                             // array.
-                            PictureByteArray = new byte[(strPictureMax) / 2];
+                            PictureByteArray = new byte[(intJpegHexLength) / 2];
 
-                            for (int count = 0; count < strPictureMax; count += 2)
+                            for (int count = 0; count < intJpegHexLength; count += 2)
                             {
-                                PictureByteArray[count / 2] = Convert.ToByte(strPictureHex2.Substring(count, 2), 16);
+                                PictureByteArray[count / 2] = Convert.ToByte(strJpegHex.Substring(count, 2), 16);
                             }
 
                             // The large and small thumbnails are made from the same decoded bytes.
@@ -1204,9 +1204,9 @@ namespace DjJoox
                 // A Xing block inside the tag area (when the scanned buffer reaches into the first
                 // audio frame) is parsed here. ReadID3V2 then skips the full-file search because
                 // VBRFlag is set.
-                if (strLyricFrame.Contains("Xing"))
+                if (strFrame.Contains("Xing"))
                 {
-                    VBRByteArray = this.en1252.GetBytes(strLyricFrame.Substring(strLyricFrame.IndexOf("Xing")));
+                    VBRByteArray = this.en1252.GetBytes(strFrame.Substring(strFrame.IndexOf("Xing")));
                     ParseVBR(VBRByteArray);
                 }
             }
@@ -1507,13 +1507,13 @@ namespace DjJoox
             FrameByteArray = System.Text.Encoding.Default.GetBytes(FrameData);
 
             //Now get the frame data excluding header and flags
-            byte[] FrameByteArray2 = new byte[FrameByteArray.Length];
+            byte[] FrameDataByteArray = new byte[FrameByteArray.Length];
 
             //Copy useful data into new array excluding the 10 byte frame header
-            System.Buffer.BlockCopy(FrameByteArray, 10, FrameByteArray2, 0, FrameByteArray.Length - 10);
+            System.Buffer.BlockCopy(FrameByteArray, 10, FrameDataByteArray, 0, FrameByteArray.Length - 10);
 
             //String created from the data bytes handed in
-            strFrameData = en1252.GetString(FrameByteArray2);
+            strFrameData = en1252.GetString(FrameDataByteArray);
 
             //Get the frame size
             try { GetFrameLength(FrameByteArray); }
@@ -1527,26 +1527,26 @@ namespace DjJoox
             // frame are dropped. Example: size 12 with 40 chars of data keeps the first 12.
             if (V2FrameIntLength > intFrameLength)
             {
-                try { strFrameData2 = strFrameData.Substring(0, intFrameLength); }
+                try { strFrameDataCut = strFrameData.Substring(0, intFrameLength); }
                 catch { }
             }
             else
             {
-                try { strFrameData2 = strFrameData.Substring(0, V2FrameIntLength); }
+                try { strFrameDataCut = strFrameData.Substring(0, V2FrameIntLength); }
                 catch { }
             }
 
             //Remove text with <...> patterns
             System.Text.RegularExpressions.Regex rex = new System.Text.RegularExpressions.Regex("</?(.*)>", System.Text.RegularExpressions.RegexOptions.IgnoreCase
                 | System.Text.RegularExpressions.RegexOptions.Multiline);
-            FrameData = rex.Replace(strFrameData2, string.Empty);
+            FrameData = rex.Replace(strFrameDataCut, string.Empty);
 
             //Remove null characters
             int V2FrameDataIntLength = FrameData.Length;
             FrameData = System.Text.RegularExpressions.Regex.Replace(FrameData, "\0", "");
 
             //Get rid of characters outside printable ASCII, except in lyrics
-            if (strLyrics != "Y")
+            if (strLyricsFrame != "Y")
             {
                 // The text-encoding byte that starts each text frame (0x00–0x03) is removed here
                 // or by the null removal. UTF-16 text loses its interleaved zero bytes and keeps
