@@ -104,9 +104,9 @@ namespace DjJoox
         public string VbrPadded2;
         public string VbrPadded3;
         public string VbrFullBytes;
-        public double LengthInSeconds1;
-        public double VariableBitRate1;
-        public int VariableBitRate2;
+        public double FileSizeInKilobits;
+        public double AverageFrameSize;
+        public int AverageBitRate;
         public bool VBRFlag;
         public int FileSize;
         public int TagLength;
@@ -798,7 +798,7 @@ namespace DjJoox
             hasV2Tag = false;
             FrameHeaderFlag = false;
             VBRFlag = false;
-            VariableBitRate2 = 0;
+            AverageBitRate = 0;
             MajorVersion = 0;
             MinorVersion = 0;
             strLyricsFrame = "";
@@ -1236,11 +1236,11 @@ namespace DjJoox
                     // Both operands are int, so this is integer division before it is stored as
                     // double. A frame count of 0 throws DivideByZeroException, which the catch
                     // swallows.
-                    VariableBitRate1 = (FileSize / NumberOfFrames);
+                    AverageFrameSize = (FileSize / NumberOfFrames);
                     // The average frame size is turned into kbps using the MPEG relation frameSize
                     // = divisor * bitrate / sampleRate. Example: 4,000,000 bytes / 9600 frames =
                     // 416; 416 * 44100 / (1000 * 144) = 127.4, rounded to 127.
-                    VariableBitRate2 = Convert.ToInt32(VariableBitRate1 * intSampleRateFrequencyIndex / (1000 * DivisorForSongLength));
+                    AverageBitRate = Convert.ToInt32(AverageFrameSize * intSampleRateFrequencyIndex / (1000 * DivisorForSongLength));
                 }
                 catch { }
             }
@@ -1822,18 +1822,18 @@ namespace DjJoox
             try
             {
                 //File size in kilobits
-                LengthInSeconds1 = (FileSize * 8) / 1000d;
+                FileSizeInKilobits = (FileSize * 8) / 1000d;
             }
             catch { }
 
             //VBR calculations
             if (VBRFlag)
             {
-                if (VariableBitRate2 != 0)
+                if (AverageBitRate != 0)
                 {
                     // Example: 32,000 kbit / 127 kbps = 251.97 → 252 s. The whole file size is
                     // used, so tag and cover bytes count toward the length.
-                    try { LengthV2 = Convert.ToInt32(LengthInSeconds1 / VariableBitRate2); }
+                    try { LengthV2 = Convert.ToInt32(FileSizeInKilobits / AverageBitRate); }
                     catch { }
                 }
                 else
@@ -1849,7 +1849,7 @@ namespace DjJoox
                 {
                     // Example: 5,000,000 bytes = 40,000 kbit / 128 kbps = 312.5. Convert.ToInt32
                     // rounds half to even, giving 312.
-                    try { LengthV2 = Convert.ToInt32(LengthInSeconds1 / intBitRateFrequencyIndex); }
+                    try { LengthV2 = Convert.ToInt32(FileSizeInKilobits / intBitRateFrequencyIndex); }
                     catch { }
                 }
                 else
