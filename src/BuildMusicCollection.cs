@@ -1542,7 +1542,6 @@ namespace DjJoox
             FrameData = rex.Replace(strFrameDataCut, string.Empty);
 
             //Remove null characters
-            int V2FrameDataIntLength = FrameData.Length;
             FrameData = System.Text.RegularExpressions.Regex.Replace(FrameData, "\0", "");
 
             //Get rid of characters outside printable ASCII, except in lyrics
