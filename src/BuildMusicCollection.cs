@@ -2447,9 +2447,9 @@ namespace DjJoox
             FileInfo[] JpegFilesExt1 = diAlbum.GetFiles("*.jpg");
             FileInfo[] JpegFilesExt2 = diAlbum.GetFiles("*.jpeg");
 
-            foreach (FileInfo fileInfo2 in JpegFilesExt1)
+            foreach (FileInfo jpegFileInfo in JpegFilesExt1)
             {
-                PictureFilename = fileInfo2.FullName;
+                PictureFilename = jpegFileInfo.FullName;
                 CreateAlbumCover createAlbumCoverLarge = new CreateAlbumCover(PictureFilename, widthLarge, heightLarge);
                 AlbumCoverByteArray = createAlbumCoverLarge.PictureByteArray;
                 CreateAlbumCover createAlbumCoverSmall = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
