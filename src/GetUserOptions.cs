@@ -76,13 +76,13 @@ namespace DjJoox
 
             // The using block closes the connection even if the query throws, so the explicit
             // Close below is only reached on success.
-            using (SqlConnection PlayCountConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString()))
+            using (SqlConnection OptionsConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString()))
             {
                 //
                 // Define the Command and connect to the Database
                 //
-                SqlCommand OptionsCommand = new SqlCommand(OptionsQueryString, PlayCountConnection);
-                PlayCountConnection.Open();
+                SqlCommand OptionsCommand = new SqlCommand(OptionsQueryString, OptionsConnection);
+                OptionsConnection.Open();
 
 
                 //
@@ -176,7 +176,7 @@ namespace DjJoox
                             break;
                     }
                 }
-                PlayCountConnection.Close();
+                OptionsConnection.Close();
             }
         }
 
@@ -202,38 +202,38 @@ namespace DjJoox
         //
         private void spdMaximumNumberOfSongsInQueue()
         {
-            SqlConnection PlaylistsConnection = null;
+            SqlConnection UserOptionsConnection = null;
             try
             {
-                PlaylistsConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
-                PlaylistsConnection.Open();
+                UserOptionsConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
+                UserOptionsConnection.Open();
 
-                SqlCommand PlaylistsCommand = new SqlCommand("GetMaximumNumberOfSongsInQueue", PlaylistsConnection);
-                PlaylistsCommand.CommandType = CommandType.StoredProcedure;
+                SqlCommand UserOptionsCommand = new SqlCommand("GetMaximumNumberOfSongsInQueue", UserOptionsConnection);
+                UserOptionsCommand.CommandType = CommandType.StoredProcedure;
 
-                PlaylistsCommand.Parameters.Add("@MaxNumberOfSongsInQueueOptionNumber", SqlDbType.Int, 8);
+                UserOptionsCommand.Parameters.Add("@MaxNumberOfSongsInQueueOptionNumber", SqlDbType.Int, 8);
                 // Option number 9 matches the case 9 flag row read in GetOptions.
-                PlaylistsCommand.Parameters["@MaxNumberOfSongsInQueueOptionNumber"].Value = 9;
+                UserOptionsCommand.Parameters["@MaxNumberOfSongsInQueueOptionNumber"].Value = 9;
 
-                PlaylistsCommand.Parameters.Add("@MaximumNumberOfSongsInQueue", SqlDbType.Int, 8);
-                PlaylistsCommand.Parameters["@MaximumNumberOfSongsInQueue"].Direction = ParameterDirection.Output;
+                UserOptionsCommand.Parameters.Add("@MaximumNumberOfSongsInQueue", SqlDbType.Int, 8);
+                UserOptionsCommand.Parameters["@MaximumNumberOfSongsInQueue"].Direction = ParameterDirection.Output;
 
-                PlaylistsCommand.ExecuteNonQuery();
+                UserOptionsCommand.ExecuteNonQuery();
 
                 // The output value is NULL when the procedure finds no setting; the field then
                 // keeps its current value.
-                if (PlaylistsCommand.Parameters["@MaximumNumberOfSongsInQueue"].Value != DBNull.Value)
+                if (UserOptionsCommand.Parameters["@MaximumNumberOfSongsInQueue"].Value != DBNull.Value)
                 {
                     // The direct cast assumes the procedure returns an int; any other type throws
                     // InvalidCastException.
-                    intMaximumNumberOfSongsInQueue = (int)PlaylistsCommand.Parameters["@MaximumNumberOfSongsInQueue"].Value;
+                    intMaximumNumberOfSongsInQueue = (int)UserOptionsCommand.Parameters["@MaximumNumberOfSongsInQueue"].Value;
                 }
             }
             finally
             {
-                if (PlaylistsConnection != null)
+                if (UserOptionsConnection != null)
                 {
-                    PlaylistsConnection.Close();
+                    UserOptionsConnection.Close();
                 }
             }
         }
@@ -366,32 +366,32 @@ namespace DjJoox
         //
         private void spdMaximumNumberOfSongsByArtistInQueue()
         {
-            SqlConnection PlaylistsConnection = null;
+            SqlConnection UserOptionsConnection = null;
             try
             {
-                PlaylistsConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
-                PlaylistsConnection.Open();
+                UserOptionsConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
+                UserOptionsConnection.Open();
 
-                SqlCommand PlaylistsCommand = new SqlCommand("GetMaximumNumberOfSongsByArtistInQueue", PlaylistsConnection);
-                PlaylistsCommand.CommandType = CommandType.StoredProcedure;
+                SqlCommand UserOptionsCommand = new SqlCommand("GetMaximumNumberOfSongsByArtistInQueue", UserOptionsConnection);
+                UserOptionsCommand.CommandType = CommandType.StoredProcedure;
 
                 // Unlike the other lookups, this procedure takes no option number input; only the
                 // output parameter is supplied.
-                PlaylistsCommand.Parameters.Add("@MaximumNumberOfSongsByArtistInQueue", SqlDbType.Int, 8);
-                PlaylistsCommand.Parameters["@MaximumNumberOfSongsByArtistInQueue"].Direction = ParameterDirection.Output;
+                UserOptionsCommand.Parameters.Add("@MaximumNumberOfSongsByArtistInQueue", SqlDbType.Int, 8);
+                UserOptionsCommand.Parameters["@MaximumNumberOfSongsByArtistInQueue"].Direction = ParameterDirection.Output;
 
-                PlaylistsCommand.ExecuteNonQuery();
+                UserOptionsCommand.ExecuteNonQuery();
 
-                if (PlaylistsCommand.Parameters["@MaximumNumberOfSongsByArtistInQueue"].Value != DBNull.Value)
+                if (UserOptionsCommand.Parameters["@MaximumNumberOfSongsByArtistInQueue"].Value != DBNull.Value)
                 {
-                    intMaximumNumberOfSongsByArtistInQueue = (int)PlaylistsCommand.Parameters["@MaximumNumberOfSongsByArtistInQueue"].Value;
+                    intMaximumNumberOfSongsByArtistInQueue = (int)UserOptionsCommand.Parameters["@MaximumNumberOfSongsByArtistInQueue"].Value;
                 }
             }
             finally
             {
-                if (PlaylistsConnection != null)
+                if (UserOptionsConnection != null)
                 {
-                    PlaylistsConnection.Close();
+                    UserOptionsConnection.Close();
                 }
             }
         }
