@@ -80,15 +80,15 @@ namespace DjJoox
             {
                 Connect = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
                 Connect.Open();
-                SqlCommand Comm4 = new SqlCommand("ManageVoices", Connect);
-                Comm4.CommandType = CommandType.StoredProcedure;
-                Comm4.Parameters.Add("@VoiceDescription", SqlDbType.Char, 200);
-                Comm4.Parameters["@VoiceDescription"].Value = VoiceDescription.Trim();
-                Comm4.Parameters.Add("@VoiceIndex", SqlDbType.Int);
-                Comm4.Parameters["@VoiceIndex"].Value = VoiceIndex;
-                Comm4.Parameters.Add("@VoiceAction", SqlDbType.Char, 1);
-                Comm4.Parameters["@VoiceAction"].Value = VoiceAction;
-                Comm4.ExecuteNonQuery();
+                SqlCommand VoiceCommand = new SqlCommand("ManageVoices", Connect);
+                VoiceCommand.CommandType = CommandType.StoredProcedure;
+                VoiceCommand.Parameters.Add("@VoiceDescription", SqlDbType.Char, 200);
+                VoiceCommand.Parameters["@VoiceDescription"].Value = VoiceDescription.Trim();
+                VoiceCommand.Parameters.Add("@VoiceIndex", SqlDbType.Int);
+                VoiceCommand.Parameters["@VoiceIndex"].Value = VoiceIndex;
+                VoiceCommand.Parameters.Add("@VoiceAction", SqlDbType.Char, 1);
+                VoiceCommand.Parameters["@VoiceAction"].Value = VoiceAction;
+                VoiceCommand.ExecuteNonQuery();
             }
 
             finally
