@@ -92,10 +92,10 @@ namespace DjJoox
             bmOuterBackground = myColorScheme.bmOuterBackground;
             bmInnerBackground = myColorScheme.bmInnerBackground;
 
-            this.BackgroundImage = (Image)bmOuterBackground;
+            this.BackgroundImage = bmOuterBackground;
             this.BackgroundImageLayout = ImageLayout.Stretch;
 
-            this.pnlBackground.BackgroundImage = (Image)bmInnerBackground;
+            this.pnlBackground.BackgroundImage = bmInnerBackground;
             this.pnlBackground.BackgroundImageLayout = ImageLayout.Stretch;
 
             intRedHex = myColorScheme.intRedHex;
