@@ -266,7 +266,7 @@ namespace DjJoox
 
             // The chosen folder only goes into the label. Nothing is stored until Save, and the
             // Build button state does not change until then.
-            lblPathToSongs.Text = dialog.SelectedPath.ToString().Trim();
+            lblPathToSongs.Text = dialog.SelectedPath.Trim();
         }
 
         private void btnDJCommentsDialog_Click(object sender, EventArgs e)
@@ -278,7 +278,7 @@ namespace DjJoox
             if (result == DialogResult.Cancel)
                 return;
 
-            lblPathToDJComments.Text = dialog.SelectedPath.ToString().Trim();
+            lblPathToDJComments.Text = dialog.SelectedPath.Trim();
         }
 
         private void btnDJAnnouncementDialog_Click(object sender, EventArgs e)
