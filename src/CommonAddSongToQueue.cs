@@ -58,7 +58,7 @@ namespace DjJoox
         //---------------
         public string PictureFilename = "";
         public byte[] PictureByteArray;
-        public byte[] PictureByteArray3;
+        public byte[] PictureByteArraySmall;
         //---------------------
         // picture height and width
         //-------------------
@@ -436,8 +436,8 @@ namespace DjJoox
             PictureFilename = "Cd_DJComment.jpg";
             CreateAlbumCover CreateAlbumCoverClass = new CreateAlbumCover(PictureFilename, widthLarge, heightLarge);
             PictureByteArray = CreateAlbumCoverClass.PictureByteArray;
-            CreateAlbumCover CreateAlbumCoverClass3 = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
-            PictureByteArray3 = CreateAlbumCoverClass3.PictureByteArray;
+            CreateAlbumCover CreateAlbumCoverClassSmall = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
+            PictureByteArraySmall = CreateAlbumCoverClassSmall.PictureByteArray;
         }
 
         // ---------------------------------------------
@@ -919,8 +919,8 @@ namespace DjJoox
                 // CreatePicture to have run, or the arrays are null.
                 comm.Parameters.Add("@AlbumCover", SqlDbType.VarBinary, PictureByteArray.Length);
                 comm.Parameters["@AlbumCover"].Value = PictureByteArray;
-                comm.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length);
-                comm.Parameters["@AlbumCoverSmall"].Value = PictureByteArray3;                
+                comm.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArraySmall.Length);
+                comm.Parameters["@AlbumCoverSmall"].Value = PictureByteArraySmall;                
                 comm.Parameters.Add("@Year", SqlDbType.Int);
                 comm.Parameters["@Year"].Value = currentYear;
                 comm.Parameters.Add("@Guid", SqlDbType.Char, 100);

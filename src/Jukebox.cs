@@ -103,7 +103,7 @@ namespace DjJoox
 
         string PictureFilename;
         byte[] PictureByteArray;
-        byte[] PictureByteArray3;
+        byte[] PictureByteArraySmall;
 
         string strBlockDjComments = "N";
 
@@ -1101,8 +1101,8 @@ namespace DjJoox
             CreateAlbumCover clsCreateAlbumCoverForPicture = new CreateAlbumCover(PictureFilename, widthLarge, heightLarge);
             PictureByteArray = clsCreateAlbumCoverForPicture.PictureByteArray;
 
-            CreateAlbumCover clsCreateAlbumCoverForPicture3 = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
-            PictureByteArray3 = clsCreateAlbumCoverForPicture3.PictureByteArray; 
+            CreateAlbumCover clsCreateAlbumCoverForPictureSmall = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
+            PictureByteArraySmall = clsCreateAlbumCoverForPictureSmall.PictureByteArray; 
         }
 
  /// <summary>
@@ -3276,8 +3276,8 @@ namespace DjJoox
                 // first.
                 cmd.Parameters.Add("@AlbumCover", SqlDbType.VarBinary, PictureByteArray.Length);
                 cmd.Parameters["@AlbumCover"].Value = PictureByteArray;
-                cmd.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length);
-                cmd.Parameters["@AlbumCoverSmall"].Value = PictureByteArray3;
+                cmd.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArraySmall.Length);
+                cmd.Parameters["@AlbumCoverSmall"].Value = PictureByteArraySmall;
                 cmd.Parameters.Add("@Year", SqlDbType.Int);
                 // currentYear is taken from dt, which is set when the form is created.
                 cmd.Parameters["@Year"].Value = currentYear;

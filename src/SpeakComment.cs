@@ -48,7 +48,7 @@ namespace DjJoox
 
         public String PictureFilename;
         public byte[] PictureByteArray;
-        public byte[] PictureByteArray3;
+        public byte[] PictureByteArraySmall;
 
         Int32 currentYear;
         Int32 SongsInQueue;
@@ -167,11 +167,11 @@ namespace DjJoox
             // The same image is rendered at 300x300 for the large cover and 140x140 for the small
             // one; both arrays are stored with every comment.
             PictureFilename = "Cd_DJComment.jpg";
-            var objCreateAlbumCover1 = new CreateAlbumCover(PictureFilename, widthLarge, heightLarge);
-            PictureByteArray = objCreateAlbumCover1.PictureByteArray;
+            var objCreateAlbumCoverLarge = new CreateAlbumCover(PictureFilename, widthLarge, heightLarge);
+            PictureByteArray = objCreateAlbumCoverLarge.PictureByteArray;
 
-            var objCreateAlbumCover3 = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
-            PictureByteArray3 = objCreateAlbumCover3.PictureByteArray;
+            var objCreateAlbumCoverSmall = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
+            PictureByteArraySmall = objCreateAlbumCoverSmall.PictureByteArray;
         }
 
         //get current user first or last name
@@ -367,8 +367,8 @@ namespace DjJoox
                 objSqlCommand.Parameters.Add("@AlbumCover", SqlDbType.VarBinary, PictureByteArray.Length);
                 objSqlCommand.Parameters["@AlbumCover"].Value = PictureByteArray;
 
-                objSqlCommand.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length);
-                objSqlCommand.Parameters["@AlbumCoverSmall"].Value = PictureByteArray3;
+                objSqlCommand.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArraySmall.Length);
+                objSqlCommand.Parameters["@AlbumCoverSmall"].Value = PictureByteArraySmall;
 
                 objSqlCommand.Parameters.Add("@Year", SqlDbType.Int);
                 objSqlCommand.Parameters["@Year"].Value = currentYear;
@@ -426,8 +426,8 @@ namespace DjJoox
                 objSqlCommand.Parameters.Add("@AlbumCover", SqlDbType.VarBinary, PictureByteArray.Length);
                 objSqlCommand.Parameters["@AlbumCover"].Value = PictureByteArray;
 
-                objSqlCommand.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length);
-                objSqlCommand.Parameters["@AlbumCoverSmall"].Value = PictureByteArray3;
+                objSqlCommand.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArraySmall.Length);
+                objSqlCommand.Parameters["@AlbumCoverSmall"].Value = PictureByteArraySmall;
 
                 objSqlCommand.Parameters.Add("@Year", SqlDbType.Int);
                 objSqlCommand.Parameters["@Year"].Value = currentYear;

@@ -23,7 +23,7 @@ namespace DjJoox
         int widthSmall = 140;
         public string PictureFilename;
         public byte[] PictureByteArray;
-        public byte[] PictureByteArray3;
+        public byte[] PictureByteArraySmall;
         int currentYear;
         /// <summary>
         /// The date is taken when the form is constructed, and the year stored with the comment
@@ -180,7 +180,7 @@ namespace DjJoox
             PictureByteArray = GetByteArrayLarge.PictureByteArray;
 
             CreateAlbumCover GetByteArraySmall = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
-            PictureByteArray3 = GetByteArraySmall.PictureByteArray;
+            PictureByteArraySmall = GetByteArraySmall.PictureByteArray;
         }
         #endregion
 
@@ -446,8 +446,8 @@ namespace DjJoox
                 objCommand.Parameters["@AlbumCover"].Value = PictureByteArray;
 
                 // The small 140x140 picture is stored alongside the large 300x300 one.
-                objCommand.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length);
-                objCommand.Parameters["@AlbumCoverSmall"].Value = PictureByteArray3;
+                objCommand.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArraySmall.Length);
+                objCommand.Parameters["@AlbumCoverSmall"].Value = PictureByteArraySmall;
 
                 objCommand.Parameters.Add("@Year", SqlDbType.Int);
                 objCommand.Parameters["@Year"].Value = currentYear;
@@ -509,8 +509,8 @@ namespace DjJoox
                 objCommand.Parameters.Add("@AlbumCover", SqlDbType.VarBinary, PictureByteArray.Length);
                 objCommand.Parameters["@AlbumCover"].Value = PictureByteArray;
 
-                objCommand.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length);
-                objCommand.Parameters["@AlbumCoverSmall"].Value = PictureByteArray3;
+                objCommand.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArraySmall.Length);
+                objCommand.Parameters["@AlbumCoverSmall"].Value = PictureByteArraySmall;
 
                 objCommand.Parameters.Add("@Year", SqlDbType.Int);
                 objCommand.Parameters["@Year"].Value = currentYear;
