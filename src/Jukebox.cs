@@ -138,8 +138,8 @@ namespace DjJoox
         private int SongsInQueue = 0;
         private int SecondsRemainingInQueue = 0;
         string QueueFormattedtime;
-        public byte[] byteBLOBData2 = new byte[0];
-        public byte[] byteBLOBData4 = new byte[0];
+        public byte[] byteBLOBDataAlbumCover = new byte[0];
+        public byte[] byteBLOBDataAlbumCoverSmall = new byte[0];
 
         private delegate void ScrollDelegate();
         public delegate void ScrollTextboxCallback(string t);
@@ -169,8 +169,8 @@ namespace DjJoox
         string DJAnnouncementName;
         int ReturnedValue;
 
-        public MemoryStream stmBLOBData2;
-        public MemoryStream stmBLOBData4;
+        public MemoryStream stmBLOBDataAlbumCover;
+        public MemoryStream stmBLOBDataAlbumCoverSmall;
         private bool QueueShowing;
 
         private SqlCommand GetSongcommand;
@@ -2345,10 +2345,10 @@ namespace DjJoox
                     LengthInSeconds = Convert.ToInt32(dr["QLengthInSeconds"]);
                     OriginalLengthInSeconds = LengthInSeconds;
                     Lyrics = Convert.ToString(dr["QLyrics"]).Trim();
-                    byteBLOBData2 = (byte[])dr["QAlbumCover"];
-                    stmBLOBData2 = new System.IO.MemoryStream(byteBLOBData2);
-                    byteBLOBData4 = (byte[])dr["QAlbumCoverSmall"];
-                    stmBLOBData4 = new System.IO.MemoryStream(byteBLOBData4);
+                    byteBLOBDataAlbumCover = (byte[])dr["QAlbumCover"];
+                    stmBLOBDataAlbumCover = new System.IO.MemoryStream(byteBLOBDataAlbumCover);
+                    byteBLOBDataAlbumCoverSmall = (byte[])dr["QAlbumCoverSmall"];
+                    stmBLOBDataAlbumCoverSmall = new System.IO.MemoryStream(byteBLOBDataAlbumCoverSmall);
                     HaveSong = true;
 
                     // Runs for each row read. With TOP 1 that is at most one row.
@@ -2526,7 +2526,7 @@ namespace DjJoox
                 }
 
                 // The cover comes from the large image stream read in GetSong.
-                picAlbumCover.Image = Image.FromStream(stmBLOBData2);
+                picAlbumCover.Image = Image.FromStream(stmBLOBDataAlbumCover);
 
                 // A nonzero SongID clears the auto DJ marker, so the play count below can be
                 // saved.
