@@ -842,7 +842,7 @@ namespace DjJoox
                     synthesizer.SelectVoice(strDefaultDJCommentVoice);
 
                     // 100 is the maximum volume SpeechSynthesizer accepts (range 0–100).
-                    synthesizer.Volume = (int)100;
+                    synthesizer.Volume = 100;
 
                     // Save the synthesized speech to a wave file.
                     synthesizer.SetOutputToWaveFile(strDJCommentPath);

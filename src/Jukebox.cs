@@ -2672,7 +2672,7 @@ namespace DjJoox
                         // Progress as a percentage, both values in milliseconds. For example,
                         // 90000 of 180000 gives 50. The catch stops an out-of-range value from
                         // failing the tick.
-                        tbSeek.Value = Convert.ToInt32(intCurrentPosition * 100 / intTotalLength);
+                        tbSeek.Value = intCurrentPosition * 100 / intTotalLength;
                     }
                     catch
                     {
@@ -2690,7 +2690,7 @@ namespace DjJoox
                     case WMPPlayState.wmppsPlaying:
                         // The label is updated only while the player is playing, so it freezes on
                         // pause.
-                        lblTimeRemaining.Text = Convert.ToString(CurrentSongFormattedtime);
+                        lblTimeRemaining.Text = CurrentSongFormattedtime;
                         break;
                 }
 

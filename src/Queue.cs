@@ -118,9 +118,9 @@ namespace DjJoox
             bmOuterBackground = gcs.bmOuterBackground;
             bmInnerBackground = gcs.bmInnerBackground;
 
-            this.BackgroundImage = (Image)bmOuterBackground;
+            this.BackgroundImage = bmOuterBackground;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            pnlBackground.BackgroundImage = (Image)bmInnerBackground;
+            pnlBackground.BackgroundImage = bmInnerBackground;
             pnlBackground.BackgroundImageLayout = ImageLayout.Stretch;
 
             intRedHex = gcs.intRedHex;

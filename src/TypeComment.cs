@@ -594,7 +594,7 @@ namespace DjJoox
         {
             // The index is stored alongside the name, while only the name is passed to the
             // synthesizer.
-            selectedVoice = Convert.ToInt32(cmbVoices.SelectedIndex);
+            selectedVoice = cmbVoices.SelectedIndex;
             selectedVoiceName = (string)cmbVoices.SelectedItem;
         }
     }

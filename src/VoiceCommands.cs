@@ -215,7 +215,7 @@ namespace DjJoox
             e.Appearance.DrawString(e.Cache, e.Info.Caption, e.Info.CaptionRect);
             // Inner elements such as sort and filter glyphs are drawn by hand, because setting
             // Handled skips the default drawing that would include them.
-            foreach (DrawElementInfo info in ((HeaderObjectInfoArgs)e.Info).InnerElements)
+            foreach (DrawElementInfo info in e.Info.InnerElements)
             {
                 ObjectPainter.DrawObject(e.Cache, info.ElementPainter, info.ElementInfo);
             }
