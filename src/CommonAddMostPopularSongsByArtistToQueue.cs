@@ -98,10 +98,10 @@ namespace DjJoox
 
             ClassGetUserOptions.GetOptions();
             strSetMaximumNumberOfSongsInQueue = ClassGetUserOptions.strSetMaximumNumberOfSongsInQueue;
-            GetUserOptions ClassGetUserOptions1 = new GetUserOptions();
+            GetUserOptions ClassGetAdditionalUserOptions = new GetUserOptions();
 
-            ClassGetUserOptions1.GetAdditionalUserOptions();
-            intMaximumNumberOfSongsInQueue = ClassGetUserOptions1.intMaximumNumberOfSongsInQueue;           
+            ClassGetAdditionalUserOptions.GetAdditionalUserOptions();
+            intMaximumNumberOfSongsInQueue = ClassGetAdditionalUserOptions.intMaximumNumberOfSongsInQueue;           
         }
     }
 }

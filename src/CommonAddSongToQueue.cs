@@ -342,12 +342,12 @@ namespace DjJoox
             strAllowDuplicateSongsInQueue = ClassGetUserOptions.strAllowDuplicateSongsInQueue;
             strSetMaximumNumberOfSongsInQueue = ClassGetUserOptions.strSetMaximumNumberOfSongsInQueue;
             strLimitNumberOfSongsByArtistInQueue = ClassGetUserOptions.strLimitNumberOfSongsByArtistInQueue;
-            GetUserOptions ClassGetUserOptions1 = new GetUserOptions();
+            GetUserOptions ClassGetAdditionalUserOptions = new GetUserOptions();
 
-            ClassGetUserOptions1.GetAdditionalUserOptions();
-            intMaximumNumberOfSongsInQueue = ClassGetUserOptions1.intMaximumNumberOfSongsInQueue;
-            intNumberOfRandomDJCommentsSongs = ClassGetUserOptions1.intNumberOfRandomDJCommentsSongs;
-            intMaximumNumberOfSongsByArtistInQueue = ClassGetUserOptions1.intMaximumNumberOfSongsByArtistInQueue;
+            ClassGetAdditionalUserOptions.GetAdditionalUserOptions();
+            intMaximumNumberOfSongsInQueue = ClassGetAdditionalUserOptions.intMaximumNumberOfSongsInQueue;
+            intNumberOfRandomDJCommentsSongs = ClassGetAdditionalUserOptions.intNumberOfRandomDJCommentsSongs;
+            intMaximumNumberOfSongsByArtistInQueue = ClassGetAdditionalUserOptions.intMaximumNumberOfSongsByArtistInQueue;
         }
 
         // ---------------------------------------------
