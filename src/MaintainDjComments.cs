@@ -291,14 +291,14 @@ namespace DjJoox
             e.Appearance.DrawString(e.Cache, e.DisplayText, bounds);
 
             // Draw cell borders.
-            using (System.Drawing.Pen pn2 = new System.Drawing.Pen(System.Drawing.Color.Black, 1))
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black, 1))
             {
                 System.Drawing.Rectangle rect = e.Bounds;
                 // Width and height drop by one because DrawRectangle draws one pixel past the
                 // rectangle's size, and the border would spill into the next cell.
                 rect.Width = rect.Width - 1;
                 rect.Height = rect.Height - 1;
-                e.Graphics.DrawRectangle(pn2, rect);
+                e.Graphics.DrawRectangle(pen, rect);
             }
 
             // Without Handled the grid would paint the cell again over the text and border drawn
