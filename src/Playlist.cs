@@ -278,7 +278,7 @@ namespace DjJoox
             cmdSongs = new SqlCommand("SELECT DPlaylistName, DUniqueID, rtrim(DSong) as Song, rtrim(DArtist) as Artist, rtrim(DAlbumTitle) as AlbumTitle, DPathToSong, DSongID From Playlist where DPlaylistName = @PlaylistNameParm", JukeboxDBConnection);
             cmdSongs.Parameters.Add(PlaylistNameParm);
 
-                GetUserPlaylist(cmdSongs);
+                GetPlaylist(cmdSongs);
 
             // Nothing was ever loaded (the error has been shown): there are no columns to set up.
             if (this.gvPlaylist.Columns.Count == 0) return;
@@ -324,7 +324,7 @@ namespace DjJoox
         /// earlier in PopulatePlaylistGrid only empties the previous table. On a SqlException the
         /// user sees a message, and the grid keeps whatever the binding source held before.
         /// </summary>
-        private void GetUserPlaylist(SqlCommand selectCommand)
+        private void GetPlaylist(SqlCommand selectCommand)
         {
             try
             {
