@@ -429,16 +429,16 @@ namespace DjJoox
                 strSongSelectedPath = gvPlaylist.GetRowCellValue(intSongRowHandle, "DPathToSong").ToString().Trim();
                 guid = Guid.NewGuid();
                 stringGuid = guid.ToString();
-                CommonAddSongToQueue LP = new CommonAddSongToQueue();
-                LP.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
-                strMessage = LP.strMessage;
+                CommonAddSongToQueue clsAddSongToQueue = new CommonAddSongToQueue();
+                clsAddSongToQueue.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
+                strMessage = clsAddSongToQueue.strMessage;
                 acMessage.Show(this, strSongSelected, strMessage);
 
                 if (strCurrentUser != "")
                 {
-                    CommonAddSongToUserPlaylist w3 = new CommonAddSongToUserPlaylist();
-                    w3.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
-                    strMessage = w3.strMessage;
+                    CommonAddSongToUserPlaylist clsAddSongToUserPlaylist = new CommonAddSongToUserPlaylist();
+                    clsAddSongToUserPlaylist.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
+                    strMessage = clsAddSongToUserPlaylist.strMessage;
                     acMessage.Show(this, strSongSelected, strMessage);
                 }
             }
@@ -516,21 +516,21 @@ namespace DjJoox
                 stringMultipleGuid = multipleGuid.ToString();
                 intGuidSequence = intGuidSequence + 1;
 
-                TypeOfComment NC = new TypeOfComment(stringMultipleGuid, intGuidSequence, "");
-                NC.StartPosition = FormStartPosition.CenterParent;
-                NC.ShowDialog();
+                TypeOfComment frmTypeOfComment = new TypeOfComment(stringMultipleGuid, intGuidSequence, "");
+                frmTypeOfComment.StartPosition = FormStartPosition.CenterParent;
+                frmTypeOfComment.ShowDialog();
 
                 stringGuid = stringMultipleGuid;
-                CommonAddSongToQueue LP = new CommonAddSongToQueue();
-                LP.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
-                strMessage = LP.strMessage;
+                CommonAddSongToQueue clsAddSongToQueue = new CommonAddSongToQueue();
+                clsAddSongToQueue.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
+                strMessage = clsAddSongToQueue.strMessage;
                 acMessage.Show(this, strSongSelected, strMessage);
 
                 if (strCurrentUser != "")
                 {
-                    CommonAddSongToUserPlaylist w3 = new CommonAddSongToUserPlaylist();
-                    w3.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
-                    strMessage = w3.strMessage;
+                    CommonAddSongToUserPlaylist clsAddSongToUserPlaylist = new CommonAddSongToUserPlaylist();
+                    clsAddSongToUserPlaylist.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
+                    strMessage = clsAddSongToUserPlaylist.strMessage;
                     acMessage.Show(this, strSongSelected, strMessage);
                 }
             }
@@ -551,9 +551,9 @@ namespace DjJoox
                 strSongSelectedPath = gvPlaylist.GetRowCellValue(intSongRowHandle, "DPathToSong").ToString().Trim();
                 guid = Guid.NewGuid();
                 stringGuid = guid.ToString();
-                CommonAddSongToUserPlaylist w3 = new CommonAddSongToUserPlaylist();
-                w3.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
-                strMessage = w3.strMessage;
+                CommonAddSongToUserPlaylist clsAddSongToUserPlaylist = new CommonAddSongToUserPlaylist();
+                clsAddSongToUserPlaylist.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
+                strMessage = clsAddSongToUserPlaylist.strMessage;
                 acMessage.Show(this, strSongSelected, strMessage);
             }
 
@@ -569,9 +569,9 @@ namespace DjJoox
         /// </summary>
         private void btnLogIn_Click(object sender, EventArgs e)
         {
-            LogIn LI = new LogIn();
-            LI.StartPosition = FormStartPosition.CenterParent;
-            LI.ShowDialog(this);
+            LogIn frmLogIn = new LogIn();
+            frmLogIn.StartPosition = FormStartPosition.CenterParent;
+            frmLogIn.ShowDialog(this);
 
             spdGetCurrentUser();
         }
