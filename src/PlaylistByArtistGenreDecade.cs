@@ -356,14 +356,14 @@ namespace DjJoox
         ///////////////////////////////////////////////////////////////////////////
         private void spdResetPlaylistTables()
         {
-            SqlConnection cnnReportSongsPlayed = null;
+            SqlConnection cnnResetPlaylistTables = null;
 
             try
             {
-                cnnReportSongsPlayed = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
-                cnnReportSongsPlayed.Open();
+                cnnResetPlaylistTables = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
+                cnnResetPlaylistTables.Open();
 
-                SqlCommand Command = new SqlCommand("ResetPlaylistTables", cnnReportSongsPlayed);
+                SqlCommand Command = new SqlCommand("ResetPlaylistTables", cnnResetPlaylistTables);
                 Command.CommandType = CommandType.StoredProcedure;
                 // ResetPlaylistTables is run with no parameters; on failure the exception rises to
                 // Load, and finally still closes the connection.
@@ -372,9 +372,9 @@ namespace DjJoox
             finally
             {
                 //close connection
-                if (cnnReportSongsPlayed != null)
+                if (cnnResetPlaylistTables != null)
                 {
-                    cnnReportSongsPlayed.Close();
+                    cnnResetPlaylistTables.Close();
                 }
             }
         }
@@ -863,14 +863,14 @@ namespace DjJoox
         ////////////////////////////////////////////////////////////////////////////
         public void spdCreatePlaylistByArtistGenreDecade()
         {
-            SqlConnection cnnReportSongsPlayed = null;
+            SqlConnection cnnCreatePlaylist = null;
 
             try
             {
-                cnnReportSongsPlayed = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
-                cnnReportSongsPlayed.Open();
+                cnnCreatePlaylist = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
+                cnnCreatePlaylist.Open();
 
-                SqlCommand Command = new SqlCommand("CreatePlaylistByArtistGenreDecade", cnnReportSongsPlayed);
+                SqlCommand Command = new SqlCommand("CreatePlaylistByArtistGenreDecade", cnnCreatePlaylist);
                 Command.CommandType = CommandType.StoredProcedure;
 
                 // The VarChar parameters have no size, so ADO.NET infers the size from each value;
@@ -901,9 +901,9 @@ namespace DjJoox
             finally
             {
                 // close connection
-                if (cnnReportSongsPlayed != null)
+                if (cnnCreatePlaylist != null)
                 {
-                    cnnReportSongsPlayed.Close();
+                    cnnCreatePlaylist.Close();
                 }
             }
         }
