@@ -913,11 +913,11 @@ namespace DjJoox
         ////////////////////////////////////////////////////////////////////////////
         private void txtMaximumNumberOfSongsInPlaylist_KeyPress(object sender, KeyPressEventArgs e)
         {
-            const char Delete = (char)8;
+            const char Backspace = (char)8;
 
             // Only digits, space and backspace (char 8) are let through; every other key is
             // swallowed and an alert is shown.
-            if (!(char.IsDigit(e.KeyChar)) && (e.KeyChar != ' ') && e.KeyChar != Delete)
+            if (!(char.IsDigit(e.KeyChar)) && (e.KeyChar != ' ') && e.KeyChar != Backspace)
             {
                 e.Handled = true;
 
