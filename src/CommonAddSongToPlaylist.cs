@@ -45,43 +45,43 @@ namespace DjJoox
             strPlaylistName = PlaylistName;
             strSongSelectedPath = SongSelectedPath;
 
-            SqlConnection PlayCountConnection = null;
+            SqlConnection PlaylistConnection = null;
             try
             {
-                PlayCountConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
-                PlayCountConnection.Open();
+                PlaylistConnection = new SqlConnection(DataAccess.GetConnectionString("DjJoox.Properties.Settings.DjJooxConnectionString").ToString());
+                PlaylistConnection.Open();
 
 
-                SqlCommand PlaycountUpdateCommand = new SqlCommand("AddSongToPlaylist", PlayCountConnection);
-                PlaycountUpdateCommand.CommandType = CommandType.StoredProcedure;
+                SqlCommand PlaylistUpdateCommand = new SqlCommand("AddSongToPlaylist", PlaylistConnection);
+                PlaylistUpdateCommand.CommandType = CommandType.StoredProcedure;
 
-                PlaycountUpdateCommand.Parameters.Add("@SongID", SqlDbType.Int, 8);
-                PlaycountUpdateCommand.Parameters["@SongID"].Value = intSongToPlay;
+                PlaylistUpdateCommand.Parameters.Add("@SongID", SqlDbType.Int, 8);
+                PlaylistUpdateCommand.Parameters["@SongID"].Value = intSongToPlay;
 
-                PlaycountUpdateCommand.Parameters.Add("@Guid", SqlDbType.Char, 100);
+                PlaylistUpdateCommand.Parameters.Add("@Guid", SqlDbType.Char, 100);
                 // Trim throws NullReferenceException when strGuid is null, before anything is sent
                 // to the database.
-                PlaycountUpdateCommand.Parameters["@Guid"].Value = stringGuid.Trim();
+                PlaylistUpdateCommand.Parameters["@Guid"].Value = stringGuid.Trim();
 
-                PlaycountUpdateCommand.Parameters.Add("@GuidSequence", SqlDbType.Int);
-                PlaycountUpdateCommand.Parameters["@GuidSequence"].Value = intGuidSequence;
+                PlaylistUpdateCommand.Parameters.Add("@GuidSequence", SqlDbType.Int);
+                PlaylistUpdateCommand.Parameters["@GuidSequence"].Value = intGuidSequence;
 
                 // The Char size of 25 means longer playlist names are cut to 25 characters when
                 // sent.
-                PlaycountUpdateCommand.Parameters.Add("@PlaylistName", SqlDbType.Char, 25);
-                PlaycountUpdateCommand.Parameters["@PlaylistName"].Value = strPlaylistName;
+                PlaylistUpdateCommand.Parameters.Add("@PlaylistName", SqlDbType.Char, 25);
+                PlaylistUpdateCommand.Parameters["@PlaylistName"].Value = strPlaylistName;
 
-                PlaycountUpdateCommand.Parameters.Add("@PathToSong", SqlDbType.Char, 300);
-                PlaycountUpdateCommand.Parameters["@PathToSong"].Value = strSongSelectedPath;
+                PlaylistUpdateCommand.Parameters.Add("@PathToSong", SqlDbType.Char, 300);
+                PlaylistUpdateCommand.Parameters["@PathToSong"].Value = strSongSelectedPath;
 
-                PlaycountUpdateCommand.Parameters.Add("@RETURN_VALUE", SqlDbType.Int);
-                PlaycountUpdateCommand.Parameters["@RETURN_VALUE"].Direction = ParameterDirection.ReturnValue;
+                PlaylistUpdateCommand.Parameters.Add("@RETURN_VALUE", SqlDbType.Int);
+                PlaylistUpdateCommand.Parameters["@RETURN_VALUE"].Direction = ParameterDirection.ReturnValue;
                 
-                PlaycountUpdateCommand.ExecuteNonQuery();
+                PlaylistUpdateCommand.ExecuteNonQuery();
 
                 // The return value is read only after ExecuteNonQuery completes. The cast assumes
                 // the procedure always returns an integer.
-                ReturnedVal = (int)PlaycountUpdateCommand.Parameters["@RETURN_VALUE"].Value;
+                ReturnedVal = (int)PlaylistUpdateCommand.Parameters["@RETURN_VALUE"].Value;
                 // Code 4 means the song was added and code 5 means it was already present. Any
                 // other code leaves strMessage as it was, possibly holding text from an earlier
                 // call on the same instance.
@@ -97,9 +97,9 @@ namespace DjJoox
             }
             finally
             {
-                if (PlayCountConnection != null)
+                if (PlaylistConnection != null)
                 {
-                    PlayCountConnection.Close();
+                    PlaylistConnection.Close();
                 }
             }
         }
