@@ -319,9 +319,9 @@ namespace DjJoox
             // The 3D border is drawn on the full bounds first. The fill below is then shrunk by
             // one pixel on each side, so the border stays visible.
             ControlPaint.DrawBorder3D(e.Graphics, e.Bounds);
-            Brush bricks = e.Cache.GetGradientBrush(r, e.Column.AppearanceHeader.BackColor, e.Column.AppearanceHeader.BackColor2, e.Column.AppearanceHeader.GradientMode);
+            Brush brush = e.Cache.GetGradientBrush(r, e.Column.AppearanceHeader.BackColor, e.Column.AppearanceHeader.BackColor2, e.Column.AppearanceHeader.GradientMode);
             r.Inflate(-1, -1); // the border excluded
-            e.Graphics.FillRectangle(bricks, r);
+            e.Graphics.FillRectangle(brush, r);
             e.Appearance.DrawString(e.Cache, e.Info.Caption, e.Info.CaptionRect);
             // Inner elements, such as sort and filter glyphs, are drawn last so they sit on top of
             // the fill and the caption.
@@ -408,9 +408,9 @@ namespace DjJoox
             if (e.Column == null) return;
             Rectangle r = e.Bounds;
             ControlPaint.DrawBorder3D(e.Graphics, e.Bounds);
-            Brush bricks = e.Cache.GetGradientBrush(r, e.Column.AppearanceHeader.BackColor, e.Column.AppearanceHeader.BackColor2, e.Column.AppearanceHeader.GradientMode);
+            Brush brush = e.Cache.GetGradientBrush(r, e.Column.AppearanceHeader.BackColor, e.Column.AppearanceHeader.BackColor2, e.Column.AppearanceHeader.GradientMode);
             r.Inflate(-1, -1); // the border excluded
-            e.Graphics.FillRectangle(bricks, r);
+            e.Graphics.FillRectangle(brush, r);
             e.Appearance.DrawString(e.Cache, e.Info.Caption, e.Info.CaptionRect);
             foreach (DrawElementInfo info in e.Info.InnerElements)
             {
@@ -493,9 +493,9 @@ namespace DjJoox
             if (e.Column == null) return;
             Rectangle r = e.Bounds;
             ControlPaint.DrawBorder3D(e.Graphics, e.Bounds);
-            Brush bricks = e.Cache.GetGradientBrush(r, e.Column.AppearanceHeader.BackColor, e.Column.AppearanceHeader.BackColor2, e.Column.AppearanceHeader.GradientMode);
+            Brush brush = e.Cache.GetGradientBrush(r, e.Column.AppearanceHeader.BackColor, e.Column.AppearanceHeader.BackColor2, e.Column.AppearanceHeader.GradientMode);
             r.Inflate(-1, -1); // the border excluded
-            e.Graphics.FillRectangle(bricks, r);
+            e.Graphics.FillRectangle(brush, r);
             e.Appearance.DrawString(e.Cache, e.Info.Caption, e.Info.CaptionRect);
             foreach (DrawElementInfo info in e.Info.InnerElements)
             {
