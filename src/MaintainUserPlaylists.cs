@@ -58,8 +58,8 @@ namespace DjJoox
  
             // Format Form
             formsize = this.Size;
-            // The form fills the working area, which excludes the taskbar, and line 71 pins it to
-            // the top-left corner.
+            // The form fills the working area, which excludes the taskbar, and the Location set
+            // below pins it to the top-left corner.
             formsize.Width = intScreenWidth;
             formsize.Height = intScreenHeight;
             this.Size = formsize;
