@@ -459,8 +459,6 @@ namespace DjJoox
 
             intTotalRowCount = gcEditPlaylist.MainView.DataRowCount;
 
-            int intTotalDataRowCount = gcEditPlaylist.MainView.RowCount;
-
             intSongRowHandle = gvEditPlaylist.FocusedRowHandle;
 
             // The play order and guid are read before the procedure call, because reloading the
@@ -539,8 +537,6 @@ namespace DjJoox
 
             intTotalRowCount = gcEditPlaylist.MainView.DataRowCount;
 
-            int intTotalDataRowCount = gcEditPlaylist.MainView.RowCount;
-
             intSongRowHandle = gvEditPlaylist.FocusedRowHandle;
 
             if (intSongRowHandle >= 0)
@@ -610,8 +606,6 @@ namespace DjJoox
         {
 
             intTotalRowCount = gcEditPlaylist.MainView.DataRowCount;
-
-            int intTotalDataRowCount = gcEditPlaylist.MainView.RowCount;
 
             intSongRowHandle = gvEditPlaylist.FocusedRowHandle;
 
