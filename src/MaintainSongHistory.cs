@@ -67,9 +67,9 @@ namespace DjJoox
             GetColorScheme.GetColors();
             this.bmOuterBackground = GetColorScheme.bmOuterBackground;
             this.bmInnerBackground = GetColorScheme.bmInnerBackground;
-            this.BackgroundImage = (Image)bmOuterBackground;
+            this.BackgroundImage = bmOuterBackground;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.pnlBackground.BackgroundImage = (Image)bmInnerBackground;
+            this.pnlBackground.BackgroundImage = bmInnerBackground;
             this.pnlBackground.BackgroundImageLayout = ImageLayout.Stretch;
             this.intRedHex = GetColorScheme.intRedHex;
             this.intGreenHex = GetColorScheme.intGreenHex;

@@ -445,8 +445,8 @@ namespace DjJoox
             // visible.
             r.Inflate(-1, -1);
             e.Graphics.FillRectangle(brush, r);
-            e.Appearance.DrawString(e.Cache, ((DevExpress.Utils.Drawing.HeaderObjectInfoArgs)e.Info).Caption, ((DevExpress.Utils.Drawing.HeaderObjectInfoArgs)e.Info).CaptionRect);
-            foreach (DrawElementInfo info in ((DevExpress.Utils.Drawing.HeaderObjectInfoArgs)e.Info).InnerElements)
+            e.Appearance.DrawString(e.Cache, e.Info.Caption, e.Info.CaptionRect);
+            foreach (DrawElementInfo info in e.Info.InnerElements)
             {
                 DevExpress.Utils.Drawing.ObjectPainter.DrawObject(e.Cache, info.ElementPainter, info.ElementInfo);
             }

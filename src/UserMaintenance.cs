@@ -223,12 +223,12 @@ namespace DjJoox
             this.gvUsers.ColumnPanelRowHeight = 52; // header height
             this.gvUsers.OptionsView.ShowGroupPanel = false;
             this.gvUsers.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Flat;
-            gvUsers.Appearance.HeaderPanel.Font = new Font("Segoe UI", (float)15);
+            gvUsers.Appearance.HeaderPanel.Font = new Font("Segoe UI", 15);
             gvUsers.Appearance.FocusedRow.BackColor = System.Drawing.Color.FromArgb(0xff, 0xff, 0xC0);
             gvUsers.Appearance.SelectedRow.BackColor = System.Drawing.Color.FromArgb(0xff, 0xff, 0xC0);
             gvUsers.Appearance.SelectedRow.Options.UseBackColor = true;
             this.gvUsers.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gvUsers.Appearance.Row.Font = new Font("Segoe UI", (float)15);
+            this.gvUsers.Appearance.Row.Font = new Font("Segoe UI", 15);
             this.gvUsers.Appearance.Empty.BackColor = Color.FromArgb(
             intRedHex, intGreenHex, intBlueHex);
             this.gvUsers.OptionsFind.SearchInPreview = true;
@@ -236,14 +236,14 @@ namespace DjJoox
             this.gvUsers.OptionsCustomization.AllowFilter = false;
             this.gvUsers.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;
             this.gvUsers.OptionsView.EnableAppearanceEvenRow = true;
-            this.gvUsers.Appearance.EvenRow.Font = new Font("Segoe UI", (float)15);
+            this.gvUsers.Appearance.EvenRow.Font = new Font("Segoe UI", 15);
             this.gvUsers.Appearance.EvenRow.BackColor = Color.FromArgb(
             intRedHex, intGreenHex, intBlueHex);
             this.gvUsers.Appearance.EvenRow.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.gvUsers.Appearance.EvenRow.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.gvUsers.Appearance.EvenRow.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisCharacter;
             this.gvUsers.OptionsView.EnableAppearanceOddRow = true;
-            this.gvUsers.Appearance.OddRow.Font = new Font("Segoe UI", (float)15);
+            this.gvUsers.Appearance.OddRow.Font = new Font("Segoe UI", 15);
             this.gvUsers.Appearance.OddRow.BackColor = Color.FromArgb(
             intDarkRedHex, intDarkGreenHex, intDarkBlueHex);
             this.gvUsers.Appearance.OddRow.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
@@ -254,8 +254,8 @@ namespace DjJoox
         public void AlertControlSettings()
         {
             this.acMessage.AutoFormDelay = 2000;
-            this.acMessage.AppearanceCaption.Font = new Font("Segoe UI", (float)12);
-            this.acMessage.AppearanceText.Font = new Font("Segoe UI", (float)12);
+            this.acMessage.AppearanceCaption.Font = new Font("Segoe UI", 12);
+            this.acMessage.AppearanceText.Font = new Font("Segoe UI", 12);
             acMessage.AllowHotTrack = false;
         }
 
