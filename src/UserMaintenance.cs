@@ -293,8 +293,7 @@ namespace DjJoox
         {
             daUsers = new SqlDataAdapter(selectCommand);
             commandBuilder = new SqlCommandBuilder(daUsers);
-            System.Globalization.CultureInfo myCulture = System.Globalization.CultureInfo.InvariantCulture;
-            dtUsers.Locale = myCulture;
+            dtUsers.Locale = System.Globalization.CultureInfo.InvariantCulture;
             daUsers.Fill(dtUsers);
             bsUsers.DataSource = dtUsers;
         }
