@@ -745,9 +745,9 @@ namespace DjJoox
                 }
                 else
                 {
-                    CommonAddSongToPlaylist commonaddsongtouserplaylist = new CommonAddSongToPlaylist();
-                    commonaddsongtouserplaylist.spdAddSongToPlaylist(intSongUniqueIdSelected, stringGuid, intGuidSequence, strPlaylistName, strSongSelectedPath);
-                    strMessage = commonaddsongtouserplaylist.strMessage;
+                    CommonAddSongToPlaylist commonaddsongtoplaylist = new CommonAddSongToPlaylist();
+                    commonaddsongtoplaylist.spdAddSongToPlaylist(intSongUniqueIdSelected, stringGuid, intGuidSequence, strPlaylistName, strSongSelectedPath);
+                    strMessage = commonaddsongtoplaylist.strMessage;
                     acMessage.Show(this, strSongSelected, strMessage);
 
                 }
@@ -832,9 +832,9 @@ namespace DjJoox
                 }
                 else
                 {
-                    CommonAddSongToPlaylist commonaddsongtouserplaylist = new CommonAddSongToPlaylist();
-                    commonaddsongtouserplaylist.spdAddSongToPlaylist(intSongUniqueIdSelected, stringGuid, intGuidSequence, strPlaylistName, strSongSelectedPath);
-                    strMessage = commonaddsongtouserplaylist.strMessage;
+                    CommonAddSongToPlaylist commonaddsongtoplaylist = new CommonAddSongToPlaylist();
+                    commonaddsongtoplaylist.spdAddSongToPlaylist(intSongUniqueIdSelected, stringGuid, intGuidSequence, strPlaylistName, strSongSelectedPath);
+                    strMessage = commonaddsongtoplaylist.strMessage;
                     acMessage.Show(this, strSongSelected, strMessage);
 
                 }
@@ -864,9 +864,9 @@ namespace DjJoox
             }
             else
             {
-                CommonAddAlbumToPlaylist commonaddalbumtouserplaylist = new CommonAddAlbumToPlaylist();
-                commonaddalbumtouserplaylist.spdAddAlbumToPlaylist(strPlaylistName, strArtistSelected, strAlbumSelected);
-                strMessage = commonaddalbumtouserplaylist.strMessage;
+                CommonAddAlbumToPlaylist commonaddalbumtoplaylist = new CommonAddAlbumToPlaylist();
+                commonaddalbumtoplaylist.spdAddAlbumToPlaylist(strPlaylistName, strArtistSelected, strAlbumSelected);
+                strMessage = commonaddalbumtoplaylist.strMessage;
                 acMessage.Show(this, strAlbumSelected, strMessage);
             }
         }
