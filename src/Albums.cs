@@ -384,10 +384,10 @@ namespace DjJoox
             lvAlbums.Columns[0].LayoutViewField.TextVisible = false;
             lvAlbums.Columns[1].LayoutViewField.TextVisible = false;
 
-            RepositoryItemPictureEdit riPictureEditorz = new RepositoryItemPictureEdit();
-            riPictureEditorz.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
-            gcAlbums.RepositoryItems.Add(riPictureEditorz);
-            lvAlbums.Columns[0].ColumnEdit = riPictureEditorz;
+            RepositoryItemPictureEdit riPictureEditor = new RepositoryItemPictureEdit();
+            riPictureEditor.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
+            gcAlbums.RepositoryItems.Add(riPictureEditor);
+            lvAlbums.Columns[0].ColumnEdit = riPictureEditor;
 
             // Artist is hidden but stays in the data, because lvAlbums_Click reads it to load
             // songs and to queue the album.
