@@ -212,7 +212,7 @@ namespace DjJoox
                 GetSongsData(songsCommand);
                 // The header painter is attached each time this method runs; Load is the only
                 // caller here, so it is attached once.
-                this.gvSearchSongs.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvSongs_CustomDrawColumnHeader);
+                this.gvSearchSongs.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(gvSearchSongs_CustomDrawColumnHeader);
                 // The grid builds its columns from the bound table, so this loop and the
                 // index-based column settings below only work after GetSongsData has filled and
                 // bound the data.
@@ -264,7 +264,7 @@ namespace DjJoox
         /// pixel, then the caption and any inner elements such as sort glyphs. Handled suppresses
         /// the default header painting.
         /// </summary>
-        void gvSongs_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
+        void gvSearchSongs_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
         {
             // A null column is the blank header area beyond the last column; it is left to the
             // default painter.
