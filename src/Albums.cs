@@ -384,10 +384,10 @@ namespace DjJoox
             lvAlbums.Columns[0].LayoutViewField.TextVisible = false;
             lvAlbums.Columns[1].LayoutViewField.TextVisible = false;
 
-            RepositoryItemPictureEdit riPictureEditorz = new RepositoryItemPictureEdit();
-            riPictureEditorz.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
-            gcAlbums.RepositoryItems.Add(riPictureEditorz);
-            lvAlbums.Columns[0].ColumnEdit = riPictureEditorz;
+            RepositoryItemPictureEdit riPictureEditor = new RepositoryItemPictureEdit();
+            riPictureEditor.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
+            gcAlbums.RepositoryItems.Add(riPictureEditor);
+            lvAlbums.Columns[0].ColumnEdit = riPictureEditor;
 
             // Artist is hidden but stays in the data, because lvAlbums_Click reads it to load
             // songs and to queue the album.
@@ -745,9 +745,9 @@ namespace DjJoox
                 }
                 else
                 {
-                    CommonAddSongToPlaylist commonaddsongtouserplaylist = new CommonAddSongToPlaylist();
-                    commonaddsongtouserplaylist.spdAddSongToPlaylist(intSongUniqueIdSelected, stringGuid, intGuidSequence, strPlaylistName, strSongSelectedPath);
-                    strMessage = commonaddsongtouserplaylist.strMessage;
+                    CommonAddSongToPlaylist commonaddsongtoplaylist = new CommonAddSongToPlaylist();
+                    commonaddsongtoplaylist.spdAddSongToPlaylist(intSongUniqueIdSelected, stringGuid, intGuidSequence, strPlaylistName, strSongSelectedPath);
+                    strMessage = commonaddsongtoplaylist.strMessage;
                     acMessage.Show(this, strSongSelected, strMessage);
 
                 }
@@ -832,9 +832,9 @@ namespace DjJoox
                 }
                 else
                 {
-                    CommonAddSongToPlaylist commonaddsongtouserplaylist = new CommonAddSongToPlaylist();
-                    commonaddsongtouserplaylist.spdAddSongToPlaylist(intSongUniqueIdSelected, stringGuid, intGuidSequence, strPlaylistName, strSongSelectedPath);
-                    strMessage = commonaddsongtouserplaylist.strMessage;
+                    CommonAddSongToPlaylist commonaddsongtoplaylist = new CommonAddSongToPlaylist();
+                    commonaddsongtoplaylist.spdAddSongToPlaylist(intSongUniqueIdSelected, stringGuid, intGuidSequence, strPlaylistName, strSongSelectedPath);
+                    strMessage = commonaddsongtoplaylist.strMessage;
                     acMessage.Show(this, strSongSelected, strMessage);
 
                 }
@@ -864,9 +864,9 @@ namespace DjJoox
             }
             else
             {
-                CommonAddAlbumToPlaylist commonaddalbumtouserplaylist = new CommonAddAlbumToPlaylist();
-                commonaddalbumtouserplaylist.spdAddAlbumToPlaylist(strPlaylistName, strArtistSelected, strAlbumSelected);
-                strMessage = commonaddalbumtouserplaylist.strMessage;
+                CommonAddAlbumToPlaylist commonaddalbumtoplaylist = new CommonAddAlbumToPlaylist();
+                commonaddalbumtoplaylist.spdAddAlbumToPlaylist(strPlaylistName, strArtistSelected, strAlbumSelected);
+                strMessage = commonaddalbumtoplaylist.strMessage;
                 acMessage.Show(this, strAlbumSelected, strMessage);
             }
         }

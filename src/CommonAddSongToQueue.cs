@@ -58,7 +58,7 @@ namespace DjJoox
         //---------------
         public string PictureFilename = "";
         public byte[] PictureByteArray;
-        public byte[] PictureByteArray3;
+        public byte[] PictureByteArraySmall;
         //---------------------
         // picture height and width
         //-------------------
@@ -342,12 +342,12 @@ namespace DjJoox
             strAllowDuplicateSongsInQueue = ClassGetUserOptions.strAllowDuplicateSongsInQueue;
             strSetMaximumNumberOfSongsInQueue = ClassGetUserOptions.strSetMaximumNumberOfSongsInQueue;
             strLimitNumberOfSongsByArtistInQueue = ClassGetUserOptions.strLimitNumberOfSongsByArtistInQueue;
-            GetUserOptions ClassGetUserOptions1 = new GetUserOptions();
+            GetUserOptions ClassGetAdditionalUserOptions = new GetUserOptions();
 
-            ClassGetUserOptions1.GetAdditionalUserOptions();
-            intMaximumNumberOfSongsInQueue = ClassGetUserOptions1.intMaximumNumberOfSongsInQueue;
-            intNumberOfRandomDJCommentsSongs = ClassGetUserOptions1.intNumberOfRandomDJCommentsSongs;
-            intMaximumNumberOfSongsByArtistInQueue = ClassGetUserOptions1.intMaximumNumberOfSongsByArtistInQueue;
+            ClassGetAdditionalUserOptions.GetAdditionalUserOptions();
+            intMaximumNumberOfSongsInQueue = ClassGetAdditionalUserOptions.intMaximumNumberOfSongsInQueue;
+            intNumberOfRandomDJCommentsSongs = ClassGetAdditionalUserOptions.intNumberOfRandomDJCommentsSongs;
+            intMaximumNumberOfSongsByArtistInQueue = ClassGetAdditionalUserOptions.intMaximumNumberOfSongsByArtistInQueue;
         }
 
         // ---------------------------------------------
@@ -436,8 +436,8 @@ namespace DjJoox
             PictureFilename = "Cd_DJComment.jpg";
             CreateAlbumCover CreateAlbumCoverClass = new CreateAlbumCover(PictureFilename, widthLarge, heightLarge);
             PictureByteArray = CreateAlbumCoverClass.PictureByteArray;
-            CreateAlbumCover CreateAlbumCoverClass3 = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
-            PictureByteArray3 = CreateAlbumCoverClass3.PictureByteArray;
+            CreateAlbumCover CreateAlbumCoverClassSmall = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
+            PictureByteArraySmall = CreateAlbumCoverClassSmall.PictureByteArray;
         }
 
         // ---------------------------------------------
@@ -842,7 +842,7 @@ namespace DjJoox
                     synthesizer.SelectVoice(strDefaultDJCommentVoice);
 
                     // 100 is the maximum volume SpeechSynthesizer accepts (range 0–100).
-                    synthesizer.Volume = (int)100;
+                    synthesizer.Volume = 100;
 
                     // Save the synthesized speech to a wave file.
                     synthesizer.SetOutputToWaveFile(strDJCommentPath);
@@ -919,8 +919,8 @@ namespace DjJoox
                 // CreatePicture to have run, or the arrays are null.
                 comm.Parameters.Add("@AlbumCover", SqlDbType.VarBinary, PictureByteArray.Length);
                 comm.Parameters["@AlbumCover"].Value = PictureByteArray;
-                comm.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length);
-                comm.Parameters["@AlbumCoverSmall"].Value = PictureByteArray3;                
+                comm.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArraySmall.Length);
+                comm.Parameters["@AlbumCoverSmall"].Value = PictureByteArraySmall;                
                 comm.Parameters.Add("@Year", SqlDbType.Int);
                 comm.Parameters["@Year"].Value = currentYear;
                 comm.Parameters.Add("@Guid", SqlDbType.Char, 100);

@@ -103,7 +103,7 @@ namespace DjJoox
 
         string PictureFilename;
         byte[] PictureByteArray;
-        byte[] PictureByteArray3;
+        byte[] PictureByteArraySmall;
 
         string strBlockDjComments = "N";
 
@@ -138,8 +138,8 @@ namespace DjJoox
         private int SongsInQueue = 0;
         private int SecondsRemainingInQueue = 0;
         string QueueFormattedtime;
-        public byte[] byteBLOBData2 = new byte[0];
-        public byte[] byteBLOBData4 = new byte[0];
+        public byte[] byteBLOBDataAlbumCover = new byte[0];
+        public byte[] byteBLOBDataAlbumCoverSmall = new byte[0];
 
         private delegate void ScrollDelegate();
         public delegate void ScrollTextboxCallback(string t);
@@ -169,8 +169,8 @@ namespace DjJoox
         string DJAnnouncementName;
         int ReturnedValue;
 
-        public MemoryStream stmBLOBData2;
-        public MemoryStream stmBLOBData4;
+        public MemoryStream stmBLOBDataAlbumCover;
+        public MemoryStream stmBLOBDataAlbumCoverSmall;
         private bool QueueShowing;
 
         private SqlCommand GetSongcommand;
@@ -1101,8 +1101,8 @@ namespace DjJoox
             CreateAlbumCover clsCreateAlbumCoverForPicture = new CreateAlbumCover(PictureFilename, widthLarge, heightLarge);
             PictureByteArray = clsCreateAlbumCoverForPicture.PictureByteArray;
 
-            CreateAlbumCover clsCreateAlbumCoverForPicture3 = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
-            PictureByteArray3 = clsCreateAlbumCoverForPicture3.PictureByteArray; 
+            CreateAlbumCover clsCreateAlbumCoverForPictureSmall = new CreateAlbumCover(PictureFilename, widthSmall, heightSmall);
+            PictureByteArraySmall = clsCreateAlbumCoverForPictureSmall.PictureByteArray; 
         }
 
  /// <summary>
@@ -2345,10 +2345,10 @@ namespace DjJoox
                     LengthInSeconds = Convert.ToInt32(dr["QLengthInSeconds"]);
                     OriginalLengthInSeconds = LengthInSeconds;
                     Lyrics = Convert.ToString(dr["QLyrics"]).Trim();
-                    byteBLOBData2 = (byte[])dr["QAlbumCover"];
-                    stmBLOBData2 = new System.IO.MemoryStream(byteBLOBData2);
-                    byteBLOBData4 = (byte[])dr["QAlbumCoverSmall"];
-                    stmBLOBData4 = new System.IO.MemoryStream(byteBLOBData4);
+                    byteBLOBDataAlbumCover = (byte[])dr["QAlbumCover"];
+                    stmBLOBDataAlbumCover = new System.IO.MemoryStream(byteBLOBDataAlbumCover);
+                    byteBLOBDataAlbumCoverSmall = (byte[])dr["QAlbumCoverSmall"];
+                    stmBLOBDataAlbumCoverSmall = new System.IO.MemoryStream(byteBLOBDataAlbumCoverSmall);
                     HaveSong = true;
 
                     // Runs for each row read. With TOP 1 that is at most one row.
@@ -2526,7 +2526,7 @@ namespace DjJoox
                 }
 
                 // The cover comes from the large image stream read in GetSong.
-                picAlbumCover.Image = Image.FromStream(stmBLOBData2);
+                picAlbumCover.Image = Image.FromStream(stmBLOBDataAlbumCover);
 
                 // A nonzero SongID clears the auto DJ marker, so the play count below can be
                 // saved.
@@ -2672,7 +2672,7 @@ namespace DjJoox
                         // Progress as a percentage, both values in milliseconds. For example,
                         // 90000 of 180000 gives 50. The catch stops an out-of-range value from
                         // failing the tick.
-                        tbSeek.Value = Convert.ToInt32(intCurrentPosition * 100 / intTotalLength);
+                        tbSeek.Value = intCurrentPosition * 100 / intTotalLength;
                     }
                     catch
                     {
@@ -2690,7 +2690,7 @@ namespace DjJoox
                     case WMPPlayState.wmppsPlaying:
                         // The label is updated only while the player is playing, so it freezes on
                         // pause.
-                        lblTimeRemaining.Text = Convert.ToString(CurrentSongFormattedtime);
+                        lblTimeRemaining.Text = CurrentSongFormattedtime;
                         break;
                 }
 
@@ -3276,8 +3276,8 @@ namespace DjJoox
                 // first.
                 cmd.Parameters.Add("@AlbumCover", SqlDbType.VarBinary, PictureByteArray.Length);
                 cmd.Parameters["@AlbumCover"].Value = PictureByteArray;
-                cmd.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArray3.Length);
-                cmd.Parameters["@AlbumCoverSmall"].Value = PictureByteArray3;
+                cmd.Parameters.Add("@AlbumCoverSmall", SqlDbType.VarBinary, PictureByteArraySmall.Length);
+                cmd.Parameters["@AlbumCoverSmall"].Value = PictureByteArraySmall;
                 cmd.Parameters.Add("@Year", SqlDbType.Int);
                 // currentYear is taken from dt, which is set when the form is created.
                 cmd.Parameters["@Year"].Value = currentYear;

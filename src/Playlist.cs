@@ -278,7 +278,7 @@ namespace DjJoox
             cmdSongs = new SqlCommand("SELECT DPlaylistName, DUniqueID, rtrim(DSong) as Song, rtrim(DArtist) as Artist, rtrim(DAlbumTitle) as AlbumTitle, DPathToSong, DSongID From Playlist where DPlaylistName = @PlaylistNameParm", JukeboxDBConnection);
             cmdSongs.Parameters.Add(PlaylistNameParm);
 
-                GetUserPlaylist(cmdSongs);
+                GetPlaylist(cmdSongs);
 
             // Nothing was ever loaded (the error has been shown): there are no columns to set up.
             if (this.gvPlaylist.Columns.Count == 0) return;
@@ -324,7 +324,7 @@ namespace DjJoox
         /// earlier in PopulatePlaylistGrid only empties the previous table. On a SqlException the
         /// user sees a message, and the grid keeps whatever the binding source held before.
         /// </summary>
-        private void GetUserPlaylist(SqlCommand selectCommand)
+        private void GetPlaylist(SqlCommand selectCommand)
         {
             try
             {
@@ -429,16 +429,16 @@ namespace DjJoox
                 strSongSelectedPath = gvPlaylist.GetRowCellValue(intSongRowHandle, "DPathToSong").ToString().Trim();
                 guid = Guid.NewGuid();
                 stringGuid = guid.ToString();
-                CommonAddSongToQueue LP = new CommonAddSongToQueue();
-                LP.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
-                strMessage = LP.strMessage;
+                CommonAddSongToQueue clsAddSongToQueue = new CommonAddSongToQueue();
+                clsAddSongToQueue.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
+                strMessage = clsAddSongToQueue.strMessage;
                 acMessage.Show(this, strSongSelected, strMessage);
 
                 if (strCurrentUser != "")
                 {
-                    CommonAddSongToUserPlaylist w3 = new CommonAddSongToUserPlaylist();
-                    w3.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
-                    strMessage = w3.strMessage;
+                    CommonAddSongToUserPlaylist clsAddSongToUserPlaylist = new CommonAddSongToUserPlaylist();
+                    clsAddSongToUserPlaylist.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
+                    strMessage = clsAddSongToUserPlaylist.strMessage;
                     acMessage.Show(this, strSongSelected, strMessage);
                 }
             }
@@ -516,21 +516,21 @@ namespace DjJoox
                 stringMultipleGuid = multipleGuid.ToString();
                 intGuidSequence = intGuidSequence + 1;
 
-                TypeOfComment NC = new TypeOfComment(stringMultipleGuid, intGuidSequence, "");
-                NC.StartPosition = FormStartPosition.CenterParent;
-                NC.ShowDialog();
+                TypeOfComment frmTypeOfComment = new TypeOfComment(stringMultipleGuid, intGuidSequence, "");
+                frmTypeOfComment.StartPosition = FormStartPosition.CenterParent;
+                frmTypeOfComment.ShowDialog();
 
                 stringGuid = stringMultipleGuid;
-                CommonAddSongToQueue LP = new CommonAddSongToQueue();
-                LP.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
-                strMessage = LP.strMessage;
+                CommonAddSongToQueue clsAddSongToQueue = new CommonAddSongToQueue();
+                clsAddSongToQueue.spdAddSongToQueue(intSongIdSelected, stringGuid, intGuidSequence, strCurrentUser, strBlockDjComments);
+                strMessage = clsAddSongToQueue.strMessage;
                 acMessage.Show(this, strSongSelected, strMessage);
 
                 if (strCurrentUser != "")
                 {
-                    CommonAddSongToUserPlaylist w3 = new CommonAddSongToUserPlaylist();
-                    w3.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
-                    strMessage = w3.strMessage;
+                    CommonAddSongToUserPlaylist clsAddSongToUserPlaylist = new CommonAddSongToUserPlaylist();
+                    clsAddSongToUserPlaylist.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
+                    strMessage = clsAddSongToUserPlaylist.strMessage;
                     acMessage.Show(this, strSongSelected, strMessage);
                 }
             }
@@ -551,9 +551,9 @@ namespace DjJoox
                 strSongSelectedPath = gvPlaylist.GetRowCellValue(intSongRowHandle, "DPathToSong").ToString().Trim();
                 guid = Guid.NewGuid();
                 stringGuid = guid.ToString();
-                CommonAddSongToUserPlaylist w3 = new CommonAddSongToUserPlaylist();
-                w3.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
-                strMessage = w3.strMessage;
+                CommonAddSongToUserPlaylist clsAddSongToUserPlaylist = new CommonAddSongToUserPlaylist();
+                clsAddSongToUserPlaylist.spdAddSongToUserPlaylist(intSongIdSelected, strCurrentUser, strSongSelectedPath);
+                strMessage = clsAddSongToUserPlaylist.strMessage;
                 acMessage.Show(this, strSongSelected, strMessage);
             }
 
@@ -569,9 +569,9 @@ namespace DjJoox
         /// </summary>
         private void btnLogIn_Click(object sender, EventArgs e)
         {
-            LogIn LI = new LogIn();
-            LI.StartPosition = FormStartPosition.CenterParent;
-            LI.ShowDialog(this);
+            LogIn frmLogIn = new LogIn();
+            frmLogIn.StartPosition = FormStartPosition.CenterParent;
+            frmLogIn.ShowDialog(this);
 
             spdGetCurrentUser();
         }
