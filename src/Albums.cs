@@ -392,9 +392,6 @@ namespace DjJoox
             // Artist is hidden but stays in the data, because lvAlbums_Click reads it to load
             // songs and to queue the album.
             lvAlbums.Columns[2].Visible = false;
-
-            int intDataRowCount = gcAlbums.MainView.DataRowCount;
-            int intRowCount = gcAlbums.MainView.RowCount;
         }
 
         private void GetAlbumData(SqlCommand selectCommand)

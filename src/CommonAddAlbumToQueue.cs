@@ -88,9 +88,9 @@ namespace DjJoox
             ClassGetUserOptions.GetOptions();
             strSetMaximumNumberOfSongsInQueue = ClassGetUserOptions.strSetMaximumNumberOfSongsInQueue;
 
-            GetUserOptions ClassGetUserOptions1 = new GetUserOptions();
-            ClassGetUserOptions1.GetAdditionalUserOptions();
-            intMaximumNumberOfSongsInQueue = ClassGetUserOptions1.intMaximumNumberOfSongsInQueue;
+            GetUserOptions ClassGetAdditionalUserOptions = new GetUserOptions();
+            ClassGetAdditionalUserOptions.GetAdditionalUserOptions();
+            intMaximumNumberOfSongsInQueue = ClassGetAdditionalUserOptions.intMaximumNumberOfSongsInQueue;
         }
     }
 }

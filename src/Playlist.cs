@@ -360,9 +360,9 @@ namespace DjJoox
                 e.Column.AppearanceHeader.BackColor2, e.Column.AppearanceHeader.GradientMode);
             r.Inflate(-1, -1);
             e.Graphics.FillRectangle(br, r);
-            e.Appearance.DrawString(e.Cache, ((HeaderObjectInfoArgs)e.Info). Caption , ((HeaderObjectInfoArgs)e.Info).CaptionRect);
+            e.Appearance.DrawString(e.Cache, e.Info.Caption, e.Info.CaptionRect);
 
-            foreach (DrawElementInfo info in ((HeaderObjectInfoArgs)e.Info).InnerElements)
+            foreach (DrawElementInfo info in e.Info.InnerElements)
             {
                 ObjectPainter.DrawObject(e.Cache, info.ElementPainter, info.ElementInfo);
             }

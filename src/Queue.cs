@@ -507,7 +507,6 @@ namespace DjJoox
         private void btnMoveSongDownInQueue_Click(object sender, EventArgs e)
         {
             intTotalRowCount = gcQueue.MainView.DataRowCount;
-            int numRows = gcQueue.MainView.RowCount;
 
             // A negative handle, such as the auto-filter row or no selection, leaves the previous
             // play order and guid in the fields. The guard below stops them from being used.
@@ -585,7 +584,6 @@ namespace DjJoox
         private void btnMoveSongUpInQueue_Click(object sender, EventArgs e)
         {
             intTotalRowCount = gcQueue.MainView.DataRowCount;
-            int numRows = gcQueue.MainView.RowCount;
 
             intSongRowHandle = gvQueue.FocusedRowHandle;
             if (intSongRowHandle >= 0) //Song has been clicked
@@ -655,7 +653,6 @@ namespace DjJoox
         private void btnMoveSongToTopOfQueue_Click(object sender, EventArgs e)
         {
             intTotalRowCount = gcQueue.MainView.DataRowCount;
-            int numRows = gcQueue.MainView.RowCount;
 
             intSongRowHandle = gvQueue.FocusedRowHandle;
             if (intSongRowHandle >= 0) //Song has been clicked
@@ -716,7 +713,6 @@ namespace DjJoox
         private void btnPlayNow_Click(object sender, EventArgs e)
         {
             intTotalRowCount = gcQueue.MainView.DataRowCount;
-            int numRows = gcQueue.MainView.RowCount;
 
             intSongRowHandle = gvQueue.FocusedRowHandle;
             if (intSongRowHandle >= 0) //Song has been clicked
@@ -754,7 +750,6 @@ namespace DjJoox
         private void btnRemoveSongFromQueue_Click(object sender, EventArgs e)
         {
             intTotalRowCount = gcQueue.MainView.DataRowCount;
-            int numRows = gcQueue.MainView.RowCount;
 
             intSongRowHandle = gvQueue.FocusedRowHandle;
             if (intSongRowHandle >= 0) //Song has been clicked
