@@ -45,7 +45,6 @@ namespace DjJoox
             TypeComment frmTypeComment = new TypeComment(strGuid, intGuidSequence, strPlaylistName);
             frmTypeComment.StartPosition = FormStartPosition.CenterParent;
             frmTypeComment.ShowDialog(this);
-            frmTypeComment.Dispose();
             Close();
         }
 
@@ -54,7 +53,6 @@ namespace DjJoox
             SpeakComment frmSpeakComment = new SpeakComment(strGuid, intGuidSequence, strPlaylistName);
             frmSpeakComment.StartPosition = FormStartPosition.CenterParent;
             frmSpeakComment.ShowDialog(this);
-            frmSpeakComment.Dispose();
             Close();
         }
 

@@ -421,7 +421,6 @@ namespace DjJoox
             Register.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Register.ShowDialog(this);
             strUserAddedSuccessfully = Register.strUserAddedSuccessfully;
-            Register.Dispose();
             if (strUserAddedSuccessfully == "Y")
             {
                 PopulateUsersGrid();

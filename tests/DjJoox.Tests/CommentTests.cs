@@ -69,8 +69,9 @@ namespace DjJoox.Tests
                 Ui.Click(f, "btnAddComment");
                 alert = Ui.Alert(f);
             });
-            Ui.Click(search, "btnDedicate");
+            var onScreen = Ui.AlertsLeftBy(() => Ui.Click(search, "btnDedicate"));
             Assert.Equal("Jump / was added to sam's Playlist", Ui.Alert(search));
+            Assert.Contains("Success! / Your comment was created.", onScreen);
             search.Close();
 
             Assert.Equal("Success! / Your comment was created.", alert);
@@ -166,8 +167,10 @@ namespace DjJoox.Tests
                 Ui.Click(f, "btnAddComment");
                 done = Ui.Alert(f);
             });
-            Ui.Click(type, "btnSpeak");
-            Assert.False(type.Visible);
+            // TypeOfComment is closed and disposed after the recording, as History's Dedicate does.
+            var onScreen = Ui.AlertsLeftBy(() => Ui.Click(type, "btnSpeak"));
+            Assert.True(type.IsDisposed);
+            Assert.Contains("Success! / Your comment was created.", onScreen);
 
             Assert.Equal("Error / Please enter a comment name.", empty);
             Assert.Equal("Success! / Your comment was created.", done);

@@ -143,6 +143,23 @@ namespace DjJoox.Tests
             return ac.GetType().GetProperty("LastCaption").GetValue(ac) + " / " + ac.GetType().GetProperty("LastText").GetValue(ac);
         }
 
+        /// <summary>The alerts (caption / text) that act leaves on screen: X maps them, and the windows they sit in.</summary>
+        public static List<string> AlertsLeftBy(Action act)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            act();
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Where(f => f.Name == "AlertForm" && !before.Contains(f) && Viewable(f))
+                .Select(f => f.Text + " / " + f.Controls["lblText"].Text).ToList();
+        }
+
+        static bool Viewable(Form f)
+        {
+            var xwininfo = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xwininfo", "-id 0x" + f.Handle.ToString("x"))
+                { RedirectStandardOutput = true, UseShellExecute = false });
+            return xwininfo.StandardOutput.ReadToEnd().Contains("Map State: IsViewable");
+        }
+
         public static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);

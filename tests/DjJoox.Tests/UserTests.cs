@@ -131,7 +131,7 @@ namespace DjJoox.Tests
                 Ui.Find<TextBox>(r, "txtPassword").Text = "pw1";
                 Ui.Click(r, "btnRegister");
             });
-            Ui.Click(f, "btnAddUser");
+            Assert.Contains("Success / User amy has been added.", Ui.AlertsLeftBy(() => Ui.Click(f, "btnAddUser")));
             Assert.Equal(new[] { "amy", "bob" }, Column(Grid(f, "gvUsers"), "UserName"));
             Assert.Equal(0, Db.Count("Users", "CurrentlyLoggedIn"));
             f.Close();
